@@ -8,70 +8,26 @@ using UnityEngine.UI;
 /// only set state on these objects; they never reset a marker or button that a value does not
 /// cover.
 /// </summary>
-public class HomeCtgryRndMngr : MonoBehaviour {
+public partial class HomeCtgryRndMngr : MonoBehaviour {
 	//BUTTONS
 
 	//MADE IN THE PHIL DISABLED BUTTONS
-	public GameObject madeInBtn;
-	public GameObject madeInIcon;
-	public GameObject madeInBtn2;
-	public GameObject madeInIcon2;
-	public GameObject madeInBtn3;
-	public GameObject madeInIcon3;
 
 
 	//DE NUMERO DISABLED BUTTONS
-	public GameObject denumberBtn;
-	public GameObject denumberIcon;
-	public GameObject denumberBtn2;
-	public GameObject denumberIcon2;
-	public GameObject denumberBtn3;
-	public GameObject denumberIcon3;
 
 
 	//TROPHY GOES TO
 
 	//MADE IN THE PHIL TROPHY
-	public GameObject MadeInDaPHhilCorrect1;
-	public GameObject MadeInDaPHhilCorrect2;
-	public GameObject MadeInDaPHhilCorrect3;
-	public GameObject MadeInDaPHhilCorrect4;
-	public GameObject MadeInDaPHhilCorrect5;
-	public GameObject MadeInDaPHhilCorrect6;
-	public GameObject MadeInDaPHhilCorrect7;
-	public GameObject MadeInDaPHhilCorrect8;
-	public GameObject MadeInDaPHhilCorrect9;
-	public GameObject MadeInDaPHhilCorrect10;
 
 
 	//DE NUMERO TROPHY
-	public GameObject DeNumeroCorrect1;
-	public GameObject DeNumeroCorrect2;
-	public GameObject DeNumeroCorrect3;
-	public GameObject DeNumeroCorrect4;
-	public GameObject DeNumeroCorrect5;
-	public GameObject DeNumeroCorrect6;
-	public GameObject DeNumeroCorrect7;
-	public GameObject DeNumeroCorrect8;
-	public GameObject DeNumeroCorrect9;
-	public GameObject DeNumeroCorrect10;
 
 	//MADE IN THE PHIL STATUS
-	public GameObject MadeInDaStatus;
-	public GameObject MadeInDaTxt;
-	public GameObject MadeInDaStatus2;
-	public GameObject MadeInDaTxt2;
-	public GameObject MadeInDaStatus3;
-	public GameObject MadeInDaTxt3;
 
 
 	//DE NUMERO STATUS
-	public GameObject DenumeroStatus;
-	public GameObject DenumeroTxt;
-	public GameObject DenumeroStatus2;
-	public GameObject DenumeroTxt2;
-	public GameObject DenumeroStatus3;
-	public GameObject DenumeroTxt3;
 
 
 	//MADE IN THE PHL

@@ -5,62 +5,9 @@ using UnityEngine;
 /// image and a text, and each category has ten correct-answer markers. Every field must be assigned
 /// in the Inspector, because the methods use them without null checks.
 /// </summary>
-public class HomeCtgryRndMngr : MonoBehaviour
+public partial class HomeCtgryRndMngr : MonoBehaviour
 {
    
-    public GameObject sportsBtn,
-                      sportsIcon,
-                      sportsBtn2,
-                      sportsIcon2,
-                      sportsBtn3,
-                      sportsIcon3,
-                      ShowbizBtn,
-                      ShowbizIcon,
-                      ShowbizBtn2,
-                      ShowbizIcon2,
-                      ShowbizBtn3,
-                      ShowbizIcon3;
-
-    public GameObject LabanangSportsCorrect1,
-                      LabanangSportsCorrect2,
-                      LabanangSportsCorrect3,
-                      LabanangSportsCorrect4,
-                      LabanangSportsCorrect5,
-                      LabanangSportsCorrect6,
-                      LabanangSportsCorrect7,
-                      LabanangSportsCorrect8,
-                      LabanangSportsCorrect9,
-                      LabanangSportsCorrect10;
-
-    public GameObject PnoyShowbizCorrect1,
-                     PnoyShowbizCorrect2,
-                     PnoyShowbizCorrect3,
-                     PnoyShowbizCorrect4,
-                     PnoyShowbizCorrect5,
-                     PnoyShowbizCorrect6,
-                     PnoyShowbizCorrect7,
-                     PnoyShowbizCorrect8,
-                     PnoyShowbizCorrect9,
-                     PnoyShowbizCorrect10;
-
-    /// <summary>
-    /// Each status object must carry a UI Image, since its sprite is swapped for the trophies. Each
-    /// button and icon must carry a UI Button, since their interactable flag is cleared.
-    /// </summary>
-    public GameObject labanangSportsStatus,
-                      labanangSportsTxt,
-                      labanangSportsStatus2,
-                      labanangSportsTxt2,
-                      labanangSportsStatus3,
-                      labanangSportsTxt3;
-
-    public GameObject pinoyShowbisStatus,
-                      pinoyShowbisTxt,
-                      pinoyShowbisStatus2,
-                      pinoyShowbisTxt2,
-                      pinoyShowbisStatus3,
-                      pinoyShowbisTxt3;
-
     /// <summary>
     /// Reads the saved Labanang Sports progress and applies it to the home screen: silver trophies
     /// for rounds flagged as finished, a row of ten correct-answer markers, and gold trophies with
