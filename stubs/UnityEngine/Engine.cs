@@ -37,6 +37,8 @@ namespace UnityEngine
         public void SetActive(bool value) { active = value; }
 
         public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
+        public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
+        public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
