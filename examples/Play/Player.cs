@@ -25,6 +25,7 @@ public class Player
     {
         Scenes.Register();
         Engine.LoadScene("MainMenu");
+        Engine.Frame(Step);
     }
 
     public string Run(string line)

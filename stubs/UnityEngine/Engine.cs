@@ -134,6 +134,7 @@ namespace UnityEngine
                 Debug.Log("Scene '" + name + "' couldn't be loaded because it is not in the build.");
                 return;
             }
+            pendingScene = null;
             behaviours.Clear();
             coroutines.Clear();
             invokes.Clear();
