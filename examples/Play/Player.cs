@@ -42,7 +42,10 @@ public class Player
         {
             result = "error: " + (e is TargetInvocationException t ? t.InnerException : e).Message;
         }
+        var scene = Scenes.Current;
         Engine.Frame(Step);
+        if (Scenes.Current != scene)
+            Engine.Frame(Step);
         return result;
     }
 

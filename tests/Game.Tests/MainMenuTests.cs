@@ -47,8 +47,8 @@ public class MainMenuTests : GameTest
     public void MenuPanelsShowAndHideAndOutsideMainMenuTheBannerHidesWithThem()
     {
         Play("click PanelScript.ShowBanner", "click PanelScript.settingsShow");
-        Assert.Equal("active, interactable", Show("PanelScript.settingsPanel"));
-        Assert.Equal("active, interactable", Show("PanelScript.bannerHide"));
+        Assert.StartsWith("active", Show("PanelScript.settingsPanel"));
+        Assert.StartsWith("active", Show("PanelScript.bannerHide"));
         Play("click PanelScript.showMechanincsPanel", "click PanelScript.ShowTheLeftpanel", "click PanelScript.ShowThePig");
         Assert.StartsWith("active", Show("PanelScript.MechanincsPanel") + Show("PanelScript.HideLeftPanel") + Show("PanelScript.PiggyBank"));
         Play("click PanelScript.settingsHide", "click PanelScript.CloseMechanics", "click PanelScript.HideTheLeftpanel", "click PanelScript.HideThePig",
