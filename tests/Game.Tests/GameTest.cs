@@ -52,6 +52,13 @@ public abstract class GameTest : IDisposable
 
     protected string Show(string what) { return Play("show " + what); }
 
+    /// <summary>Lets the game run that many seconds of frames at once, with no real waiting.</summary>
+    protected static void Run(float seconds)
+    {
+        for (float t = 0; t < seconds; t += Player.Step)
+            Engine.Frame(Player.Step);
+    }
+
     protected static T Script<T>() { return Scenes.Current.GetComponent<T>(); }
 
     public void Dispose()
