@@ -628,7 +628,7 @@ public class APICalls : MonoBehaviour {
     public void CheckForAppObjects()
     {
         Debug.Log("Checking of Objects...");
-        string strURLAppObjectsRequest = @"http://gw.mobile-gateway.example/AppObjectsRequestKKK.php?identityToken=" + PlayerPrefs.GetString("pp_AccessToken");
+        string strURLAppObjectsRequest = @"http://gw.mobile-gateway.example/AppObjectsRequestKKK.php?identityToken=" + PlayerPrefs.GetString("pp_IdentityToken");
         
         WWW AppObjectRequest = new WWW(strURLAppObjectsRequest);
 

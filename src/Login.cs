@@ -477,8 +477,8 @@ public class Login : MonoBehaviour
     public void SetLoginToTrue()
     {
         PlayerPrefs.SetInt("pp_CurrentlyLogin", 1);
-        CallOnEventLogging.SaveNONButtonEvents("LOGIN", "1");
         PlayerPrefs.SetString("pp_EventLogs", string.Empty);
+        CallOnEventLogging.SaveNONButtonEvents("LOGIN", "1");
 
         if (SubscriptionIsOK == 1)
         {

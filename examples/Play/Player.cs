@@ -64,7 +64,9 @@ public class Player
             case "click":
                 var script = Script(path[0]);
                 var method = script.GetType().GetMethods().First(m => m.Name == path[1]);
-                var args = method.GetParameters().Select(p => Convert.ChangeType(rest, p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
+                var parameters = method.GetParameters();
+                var values = rest.Split(' ', Math.Max(parameters.Length, 1));
+                var args = parameters.Select((p, i) => Convert.ChangeType(values[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
                 method.Invoke(script, args);
                 return "clicked";
             case "slide":

@@ -156,11 +156,12 @@ namespace com.shephertz.app42.paas.sdk.csharp.storage
         {
             Run(callBack, store =>
             {
+                Checked(newJsonDoc);
                 var docs = Collection(store, dbName, collectionName);
                 var index = docs.FindIndex(d => Matches(d, key, value));
                 if (index < 0)
                     throw NotFound(dbName, collectionName);
-                docs[index] = Checked(newJsonDoc);
+                docs[index] = newJsonDoc;
                 return new Storage(dbName, collectionName, new[] { newJsonDoc });
             });
         }

@@ -26,7 +26,7 @@ public abstract class GameTest : IDisposable
         return gateway;
     });
 
-    readonly string dataDir = Path.Combine(Path.GetTempPath(), "quizgame-test-" + Guid.NewGuid().ToString("N"));
+    protected readonly string dataDir = Path.Combine(Path.GetTempPath(), "quizgame-test-" + Guid.NewGuid().ToString("N"));
     readonly Player player = new Player(10);
 
     protected GameTest()
@@ -51,6 +51,16 @@ public abstract class GameTest : IDisposable
     }
 
     protected string Show(string what) { return Play("show " + what); }
+
+    /// <summary>Lets the game run until an answer from a server has come in (at most 20 seconds).</summary>
+    protected void WaitFor(Func<bool> done)
+    {
+        var start = DateTime.UtcNow;
+        while (!done() && DateTime.UtcNow - start < TimeSpan.FromSeconds(20))
+            Play("wait 0.1");
+        Play("wait 0.1");
+        Assert.True(done());
+    }
 
     /// <summary>Lets the game run that many seconds of frames at once, with no real waiting.</summary>
     protected static void Run(float seconds)
