@@ -79,12 +79,15 @@ public class Player
                 Drag(target + " " + rest);
                 return "dragged";
             case "add":
-                Scenes.Fill((MonoBehaviour)Scenes.Current.AddComponent(typeof(PlayerPrefsDefinition).Assembly.GetType(target)));
+                var added = (MonoBehaviour)Scenes.Current.AddComponent(typeof(PlayerPrefsDefinition).Assembly.GetType(target));
+                Scenes.Fill(added);
+                if (rest != "")
+                {
+                    var inspector = rest.Split(' ', 2);
+                    var f = Scenes.Field(added.GetType(), inspector[0]);
+                    f.SetValue(added, Convert.ChangeType(inspector[1], f.FieldType, CultureInfo.InvariantCulture));
+                }
                 return "added";
-            case "set":
-                var f = Scenes.Field(Script(path[0]).GetType(), path[1]);
-                f.SetValue(Script(path[0]), Convert.ChangeType(rest, f.FieldType, CultureInfo.InvariantCulture));
-                return "set";
             case "wait":
                 Wait(float.Parse(target, CultureInfo.InvariantCulture));
                 return "waited";
