@@ -11,7 +11,7 @@ public class ServerTests : GameTest
 {
     static int numbers;
 
-    static string NewNumber() { return "0917" + (5000000 + System.Threading.Interlocked.Increment(ref numbers) + Environment.ProcessId % 1000 * 1000).ToString("D7"); }
+    static string NewNumber() { return "0917" + (5000000 + ++numbers); }
 
     static string LastCode(string msisdn) { return Server.Sms.Last(s => s.StartsWith(msisdn)).Split(": ")[1]; }
 
