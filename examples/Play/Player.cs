@@ -108,8 +108,11 @@ public class Player
     static object Value(string[] path)
     {
         var script = Script(path[0]);
-        var field = Scenes.Field(script.GetType(), path[1]) ?? throw new ArgumentException("no field " + path[1]);
-        return field.GetValue(script);
+        var field = Scenes.Field(script.GetType(), path[1]);
+        if (field != null)
+            return field.GetValue(script);
+        var property = script.GetType().GetProperty(path[1]) ?? throw new ArgumentException("no field " + path[1]);
+        return property.GetValue(script);
     }
 
     /// <summary>Lets the game run for that many seconds.</summary>
