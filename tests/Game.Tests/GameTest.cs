@@ -27,7 +27,7 @@ public abstract class GameTest : IDisposable
     });
 
     protected readonly string dataDir = Path.Combine(Path.GetTempPath(), "quizgame-test-" + Guid.NewGuid().ToString("N"));
-    readonly Player player = new Player(10);
+    readonly Player player = new Player(5);
 
     protected GameTest()
     {
