@@ -21,8 +21,6 @@ namespace UnityEngine
         readonly List<Component> components = new List<Component>();
         bool active = true;
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -94,7 +92,6 @@ namespace UnityEngine
 
     public sealed class Coroutine : YieldInstruction
     {
-        internal MonoBehaviour owner;
         internal IEnumerator routine;
         internal object wait;
         internal int frame;
@@ -228,7 +225,7 @@ namespace UnityEngine
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            var coroutine = new Coroutine { owner = owner, routine = routine };
+            var coroutine = new Coroutine { routine = routine };
             Step(coroutine);
             if (!coroutine.done)
                 coroutines.Add(coroutine);
@@ -251,7 +248,6 @@ namespace UnityEngine
                 case WaitForSeconds _: return Time.time >= c.resumeAt;
                 case WWW www: return www.isDone;
                 case AsyncOperation operation: return operation.isDone;
-                case Coroutine inner: return inner.done;
                 default: return true;
             }
         }
