@@ -31,8 +31,8 @@ public class DragGameObject : MonoBehaviour {
 		for (int i = 0; i < 9; i++) {
 			if(resV == screenResPortrait[i])
 			{
-				AdjustLimit (1);
 				PlayerPrefs.SetInt ("AspectCounter",i);
+				AdjustLimit (1);
 				break;
 			}
 		}

@@ -73,10 +73,6 @@ public class EventLogging : MonoBehaviour {
 
 		TimeStampNow = System.DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz");
 
-		logdetails = "0";
-
-		eventType = "BUY_REMOVE";
-
 		#region JSONFORMAT
 		string postData = "{\"eventName\":\"" + eventType + "\",\"eventTimestamp\":\"" + TimeStampNow + "\",\"details\":{\"value\":" + logdetails + "}}";
 		#endregion

@@ -85,12 +85,12 @@ public class Login : MonoBehaviour
             string submitURL = "http://gw.textgateway.example/Login.php?" +
             "appCode=" + AppName +
             "&msisdn=" + txtMobileNum.text +
-            "&password=" + txtPassword.text;
+            "&password=" + WWW.EscapeURL(txtPassword.text);
             btnNotYerRegistered.GetComponent<Button>().interactable = false;
 
             WWW www = new WWW(submitURL);
             StartCoroutine(WaitForLoginValidation(www));
-            Debug.Log("URL:" + submitURL.Replace("&password=" + txtPassword.text, "&password=***"));
+            Debug.Log("URL:" + submitURL.Replace("&password=" + WWW.EscapeURL(txtPassword.text), "&password=***"));
             SubmitBtnObject.GetComponent<Button>().interactable = false;
             btnNotYerRegistered.GetComponent<Button>().interactable = false;
             btnForgotPassword.GetComponent<Button>().interactable = false;

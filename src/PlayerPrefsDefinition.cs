@@ -52,10 +52,10 @@ public class PlayerPrefsDefinition : MonoBehaviour {
 	}
 
 	void Start () {
-        // These fields are filled only by DisplayPrefs; the labels show whatever the fields hold
-        // at this point.
+        // These fields are filled only by DisplayPrefs, so it runs before the labels copy them.
         if(Application.loadedLevelName=="Home")
         {
+            DisplayPrefs();
             PlayerLife.text = strPlayerCurrentLife;
             PlayerCoins.text = strPlayerCurrentCoins;
         }

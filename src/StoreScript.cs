@@ -593,11 +593,12 @@ public class StoreScript : MonoBehaviour {
     }
 
     /// <summary>
-    /// Buys lives using the balance read back from the on-screen label, not from PlayerPrefs.
-    /// NumberStyles.Number lets the "n0" group separators such as "31,000" parse. If the label is
-    /// stale, the check uses the stale value.
+    /// Buys lives using the balance read back from the on-screen label, which UpdateCurrentCoins
+    /// first refreshes from PlayerPrefs. NumberStyles.Number lets the "n0" group separators such
+    /// as "31,000" parse.
     /// </summary>
     public void PerformBuyOfLives() {
+        UpdateCurrentCoins();
         int PlayerCoins = int.Parse(PlayerCurrentCoins.text, System.Globalization.NumberStyles.Number);
         if (PlayerCoins < LifeAmount) {
             StoreMessageHolder("NoCoins");
@@ -607,10 +608,11 @@ public class StoreScript : MonoBehaviour {
             PlayerPrefs.SetString("pp_PlayerCurrentLife", DaPlayerLife.ToString());
 
             // The label is parsed again rather than reusing PlayerCoins. Both reads give the same
-            // value because nothing between them changes the label. The balance label in the store
-            // itself is not refreshed here, only the home-scene one.
+            // value because nothing between them changes the label. Both balance labels, the
+            // store's and the home scene's, show the new balance.
             int Coins = int.Parse(PlayerCurrentCoins.text, System.Globalization.NumberStyles.Number) - LifeAmount;
             PlayerPrefs.SetString("pp_PlayerCurrentCoins", Coins.ToString());
+            PlayerCurrentCoins.text = PlayerPrefs.GetString("pp_PlayerCurrentCoins");
             PlayerCurrentCoinsAtHomeScene.text = PlayerPrefs.GetString("pp_PlayerCurrentCoins");
 
             UpdateLifeCtr.text = PlayerPrefs.GetString("pp_PlayerCurrentLife");

@@ -35,7 +35,7 @@ public class TutorialManager : MonoBehaviour
     //Gameplay
     public GameObject GameplayImage;
     /// <summary>
-    /// Part of screen 3 (gameplay). Next from sequence 2 and Back from sequence 3 turn on all four
+    /// Part of screen 3 (gameplay). Next from sequence 2 and Back from sequence 4 turn on all four
     /// gameplay objects together.
     /// </summary>
     public GameObject GameplayHand;
@@ -932,13 +932,13 @@ public class TutorialManager : MonoBehaviour
     #endregion
     public void Back()
     {
-        // On the first screen Back does not go any lower. It redraws the home screen and leaves
-        // the value at 1.
-        if (tutorialSequence == 1)
+        // On the first two screens Back draws the home screen and leaves the value at 1, so it
+        // does not go any lower.
+        if (tutorialSequence == 1 || tutorialSequence == 2)
         {
             HomeTop.SetActive(true);
-            // Only this branch turns HomeScreenTuts and HomeBelow on, so Back from 1 is the only
-            // way back to the full home screen.
+            // Only this branch turns HomeScreenTuts and HomeBelow on, so Back from 1 or 2 is the
+            // only way back to the full home screen.
             HomeScreenTuts.SetActive(true);
             HomeBelow.SetActive(true);
 
@@ -980,9 +980,9 @@ public class TutorialManager : MonoBehaviour
 
             Debug.Log("TutorialCount After:" + tutorialSequence);
         }
-        else if (tutorialSequence == 2)
+        else if (tutorialSequence == 3)
         {
-            // Back from 2 redraws screen 1 as Next leaves it, keeping the header and category
+            // Back from 3 draws screen 2 as Next from 1 leaves it, keeping the header and category
             // objects rather than the full home view.
             HomeTop.SetActive(true);
             HomeScreenTuts.SetActive(false);
@@ -1030,7 +1030,7 @@ public class TutorialManager : MonoBehaviour
 
             Debug.Log("TutorialCount After:" + tutorialSequence);
         }
-        else if (tutorialSequence == 3)
+        else if (tutorialSequence == 4)
         {
             HomeScreenTuts.SetActive(false);
             HomeBelow.SetActive(false);
@@ -1038,7 +1038,7 @@ public class TutorialManager : MonoBehaviour
             CategoryBelow.SetActive(false);
             HomeTop.SetActive(false);
 
-            // Back from 3 redraws screen 2 with the gameplay objects, matching what Next from 2
+            // Back from 4 draws screen 3 with the gameplay objects, matching what Next from 2
             // shows.
             GameplayImage.SetActive(true);
             GameplayHand.SetActive(true);
@@ -1082,7 +1082,7 @@ public class TutorialManager : MonoBehaviour
 
             Debug.Log("TutorialCount After:" + tutorialSequence);
         }
-        else if (tutorialSequence == 4)
+        else if (tutorialSequence == 5)
         {
             HomeScreenTuts.SetActive(false);
             HomeBelow.SetActive(false);
@@ -1095,7 +1095,7 @@ public class TutorialManager : MonoBehaviour
             GamePlayBelow.SetActive(false);
             GamePlayTop.SetActive(false);
 
-            // Redraws screen 3, the general booster introduction, when stepping back from 4.
+            // Draws screen 4, the general booster introduction, when stepping back from 5.
             GamePlayHowtoUseBoostersImage.SetActive(true);
             GamePlayHowtoUseBoostersSquare.SetActive(true);
             GamePlayHowtoUseBoostersHand.SetActive(true);
@@ -1129,7 +1129,7 @@ public class TutorialManager : MonoBehaviour
 
             Debug.Log("TutorialCount After:" + tutorialSequence);
         }
-        else if (tutorialSequence == 5)
+        else if (tutorialSequence == 6)
         {
             HomeScreenTuts.SetActive(false);
             HomeBelow.SetActive(false);
@@ -1148,7 +1148,7 @@ public class TutorialManager : MonoBehaviour
             GamePlayHowtoUseBoostersTop.SetActive(false);
             GamePlayHowtoUseBoostersBelow.SetActive(false);
 
-            // Redraws screen 4 with the time booster pointer.
+            // Draws screen 5 with the time booster pointer.
             GamePlayHowtoUseBoostersTop.SetActive(true);
             GamePlayTimeBoosterImage.SetActive(true);
             GamePlayTimeBoosterHand.SetActive(true);
@@ -1178,7 +1178,7 @@ public class TutorialManager : MonoBehaviour
             RegisterStep4Below.SetActive(false);
             tutorialSequence--;
         }
-        else if (tutorialSequence == 6)
+        else if (tutorialSequence == 7)
         {
             HomeScreenTuts.SetActive(false);
             HomeBelow.SetActive(false);
@@ -1229,55 +1229,6 @@ public class TutorialManager : MonoBehaviour
             RegisterStep4Below.SetActive(false);
             tutorialSequence--;
         }
-        else if (tutorialSequence == 7)
-        {
-            HomeScreenTuts.SetActive(false);
-            HomeBelow.SetActive(false);
-            CategoryTuts.SetActive(false);
-            CategoryBelow.SetActive(false);
-            HomeTop.SetActive(false);
-
-            GameplayImage.SetActive(false);
-            GameplayHand.SetActive(false);
-            GamePlayBelow.SetActive(false);
-            GamePlayTop.SetActive(false);
-
-            GamePlayHowtoUseBoostersImage.SetActive(false);
-            GamePlayHowtoUseBoostersSquare.SetActive(false);
-            GamePlayHowtoUseBoostersHand.SetActive(false);
-            GamePlayHowtoUseBoostersTop.SetActive(true);
-            GamePlayHowtoUseBoostersBelow.SetActive(false);
-
-            GamePlayHowtoUseBoostersTop.SetActive(true);
-            GamePlayTimeBoosterImage.SetActive(true);
-            GamePlayTimeBoosterHand.SetActive(false);
-            GamePlayTimeBoosterBelow.SetActive(false);
-
-            //Remove Booster
-            GamePlayRemoveBoosterHand.SetActive(false);
-            GamePlayRemoveBoosterBelow.SetActive(false);
-
-            // Redraws screen 6 with the clue booster pointer.
-            GamePlayClueBoosterHand.SetActive(true);
-            GamePlayClueBoosterBelow.SetActive(true);
-
-            GamePlaySkipBoosterHand.SetActive(false);
-            GamePlaySkipBoosterBelow.SetActive(false);
-
-
-            RegisterStep1Top.SetActive(false);
-            RegisterStep1BackGround.SetActive(false);
-            RegisterStep1Hand.SetActive(false);
-            RegisterStep1Below.SetActive(false);
-
-            RegisterStep2BackGround.SetActive(false);
-            RegisterStep2Below.SetActive(false);
-            RegisterStep3BackGround.SetActive(false);
-            RegisterStep3Below.SetActive(false);
-            RegisterStep4BackGround.SetActive(false);
-            RegisterStep4Below.SetActive(false);
-            tutorialSequence--;
-        }
         else if (tutorialSequence == 8)
         {
             HomeScreenTuts.SetActive(false);
@@ -1306,12 +1257,13 @@ public class TutorialManager : MonoBehaviour
             GamePlayRemoveBoosterHand.SetActive(false);
             GamePlayRemoveBoosterBelow.SetActive(false);
 
-            GamePlayClueBoosterHand.SetActive(false);
-            GamePlayClueBoosterBelow.SetActive(false);
+            // Draws screen 7 with the clue booster pointer.
+            GamePlayClueBoosterHand.SetActive(true);
+            GamePlayClueBoosterBelow.SetActive(true);
 
-            // Redraws screen 7 with the skip booster pointer.
-            GamePlaySkipBoosterHand.SetActive(true);
-            GamePlaySkipBoosterBelow.SetActive(true);
+            GamePlaySkipBoosterHand.SetActive(false);
+            GamePlaySkipBoosterBelow.SetActive(false);
+
 
             RegisterStep1Top.SetActive(false);
             RegisterStep1BackGround.SetActive(false);
@@ -1342,10 +1294,10 @@ public class TutorialManager : MonoBehaviour
             GamePlayHowtoUseBoostersImage.SetActive(false);
             GamePlayHowtoUseBoostersSquare.SetActive(false);
             GamePlayHowtoUseBoostersHand.SetActive(false);
-            GamePlayHowtoUseBoostersTop.SetActive(false);
+            GamePlayHowtoUseBoostersTop.SetActive(true);
             GamePlayHowtoUseBoostersBelow.SetActive(false);
 
-            GamePlayHowtoUseBoostersTop.SetActive(false);
+            GamePlayHowtoUseBoostersTop.SetActive(true);
             GamePlayTimeBoosterImage.SetActive(true);
             GamePlayTimeBoosterHand.SetActive(false);
             GamePlayTimeBoosterBelow.SetActive(false);
@@ -1357,14 +1309,14 @@ public class TutorialManager : MonoBehaviour
             GamePlayClueBoosterHand.SetActive(false);
             GamePlayClueBoosterBelow.SetActive(false);
 
-            GamePlaySkipBoosterHand.SetActive(false);
-            GamePlaySkipBoosterBelow.SetActive(false);
+            // Draws screen 8 with the skip booster pointer.
+            GamePlaySkipBoosterHand.SetActive(true);
+            GamePlaySkipBoosterBelow.SetActive(true);
 
-            // Redraws screen 8, the full first register step.
-            RegisterStep1Top.SetActive(true);
-            RegisterStep1BackGround.SetActive(true);
-            RegisterStep1Hand.SetActive(true);
-            RegisterStep1Below.SetActive(true);
+            RegisterStep1Top.SetActive(false);
+            RegisterStep1BackGround.SetActive(false);
+            RegisterStep1Hand.SetActive(false);
+            RegisterStep1Below.SetActive(false);
 
             RegisterStep2BackGround.SetActive(false);
             RegisterStep2Below.SetActive(false);
@@ -1372,7 +1324,6 @@ public class TutorialManager : MonoBehaviour
             RegisterStep3Below.SetActive(false);
             RegisterStep4BackGround.SetActive(false);
             RegisterStep4Below.SetActive(false);
-
             tutorialSequence--;
         }
         else if (tutorialSequence == 10)
@@ -1409,26 +1360,23 @@ public class TutorialManager : MonoBehaviour
             GamePlaySkipBoosterHand.SetActive(false);
             GamePlaySkipBoosterBelow.SetActive(false);
 
+            // Draws screen 9, the full first register step.
             RegisterStep1Top.SetActive(true);
-            RegisterStep1BackGround.SetActive(false);
-            RegisterStep1Hand.SetActive(false);
-            RegisterStep1Below.SetActive(false);
+            RegisterStep1BackGround.SetActive(true);
+            RegisterStep1Hand.SetActive(true);
+            RegisterStep1Below.SetActive(true);
 
-            // Redraws screen 9 with the second register step under the header.
-            RegisterStep2BackGround.SetActive(true);
-            RegisterStep2Below.SetActive(true);
+            RegisterStep2BackGround.SetActive(false);
+            RegisterStep2Below.SetActive(false);
             RegisterStep3BackGround.SetActive(false);
             RegisterStep3Below.SetActive(false);
             RegisterStep4BackGround.SetActive(false);
             RegisterStep4Below.SetActive(false);
+
             tutorialSequence--;
         }
         else if (tutorialSequence == 11)
         {
-            //Controls the button
-            btnPrevious.SetActive(true);
-            btnNext.SetActive(true);
-
             HomeScreenTuts.SetActive(false);
             HomeBelow.SetActive(false);
             CategoryTuts.SetActive(false);
@@ -1466,11 +1414,11 @@ public class TutorialManager : MonoBehaviour
             RegisterStep1Hand.SetActive(false);
             RegisterStep1Below.SetActive(false);
 
-            RegisterStep2BackGround.SetActive(false);
-            RegisterStep2Below.SetActive(false);
-            // Redraws screen 10 with the third register step.
-            RegisterStep3BackGround.SetActive(true);
-            RegisterStep3Below.SetActive(true);
+            // Draws screen 10 with the second register step under the header.
+            RegisterStep2BackGround.SetActive(true);
+            RegisterStep2Below.SetActive(true);
+            RegisterStep3BackGround.SetActive(false);
+            RegisterStep3Below.SetActive(false);
             RegisterStep4BackGround.SetActive(false);
             RegisterStep4Below.SetActive(false);
             tutorialSequence--;
@@ -1520,12 +1468,11 @@ public class TutorialManager : MonoBehaviour
 
             RegisterStep2BackGround.SetActive(false);
             RegisterStep2Below.SetActive(false);
-            RegisterStep3BackGround.SetActive(false);
-            RegisterStep3Below.SetActive(false);
-            // Redraws screen 11 with the fourth register step. The value drops to 11, so Next
-            // works again from here.
-            RegisterStep4BackGround.SetActive(true);
-            RegisterStep4Below.SetActive(true);
+            // Draws screen 11 with the third register step.
+            RegisterStep3BackGround.SetActive(true);
+            RegisterStep3Below.SetActive(true);
+            RegisterStep4BackGround.SetActive(false);
+            RegisterStep4Below.SetActive(false);
             tutorialSequence--;
         }
     }

@@ -87,11 +87,12 @@ public class ValidateAnswer : MonoBehaviour {
 	public EventLogging CallOnEventLogging;
 
 	/// <summary>
-	/// AnswerCounter is static and keeps its value across scene loads, so it is cleared here for
-	/// each new round.
+	/// AnswerCounter and boosters.skipBoosterIsOn are static and keep their values across scene
+	/// loads, so they are cleared here for each new round.
 	/// </summary>
 	void Start(){
 		AnswerCounter = 0;
+		boosters.skipBoosterIsOn = 0;
 	}
 
 	public void GetButton(string buttonIS)

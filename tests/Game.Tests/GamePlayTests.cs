@@ -154,12 +154,16 @@ public class GamePlayTests : GameTest
         Play("click boosters.SkipBooster");
         Assert.Equal("2", PlayerPrefs.GetString("pp_Boosters4Left"));
         Assert.NotEqual(skipped, LoadQuestions.intQID);
-        for (int i = 2; i < 10; i++)
+        for (int i = 2; i < 9; i++)
             Answer(true);
+        Play("click ValidateAnswer.GetButton " + LoadQuestions.strAnswer);
         Assert.Equal(skipped, LoadQuestions.intQID);
         Assert.StartsWith("inactive", Show("ValidateAnswer.CompletedPrompt"));
-        Answer(true);
+        Play("click ValidateAnswer.GetButton " + LoadQuestions.strAnswer);
         Assert.StartsWith("active", Show("ValidateAnswer.CompletedPrompt"));
+
+        StartRound();
+        Assert.Equal(Correct(LoadQuestions.intQID), Show("LoadQuestions.Option" + LoadQuestions.strAnswer + "Txt"));
     }
 
     [Fact]

@@ -86,13 +86,13 @@ public class HomeTests : GameTest
         PlayerPrefs.SetString("pp_PlayerCurrentLife", "-1");
         GoHome();
         Assert.Equal("5000", Show("LoadPrefabs.txtCurrentCoins"));
+        Assert.Equal("5000", Show("PlayerPrefsDefinition.PlayerCoins"));
         Assert.Equal("70", Show("LoadPrefabs.txtCurrentPoints"));
         Assert.Equal("0", Show("LoadPrefabs.txtCurrentLife"));
         Assert.Equal("0", PlayerPrefs.GetString("pp_PlayerCurrentLife"));
         PlayerPrefs.SetString("pp_PlayerCurrentCoins", "9000");
-        Play("click LoadPrefabs.RefreshCoinsCount", "click PlayerPrefsDefinition.DisplayPrefs");
+        Play("click LoadPrefabs.RefreshCoinsCount");
         Assert.Equal("9000", Show("LoadPrefabs.txtCurrentCoins"));
-        Assert.Equal("9000", Show("PlayerPrefsDefinition.strPlayerCurrentCoins"));
     }
 
     [Fact]
@@ -213,11 +213,14 @@ public class HomeTests : GameTest
 
         Play("click StoreScript.HideStore", "click StoreScript.PlusTwoLife", "click StoreScript.PerformBuyOfLives");
         Assert.StartsWith("Sayang Kulang ang coins mo", Show("StoreScript.MessageHolderText"));
-        PlayerPrefs.SetString("pp_PlayerCurrentCoins", "12000");
-        Play("click StoreScript.HideStore", "click StoreScript.UpdateCurrentCoins", "click StoreScript.PlusTwoLife", "click StoreScript.PerformBuyOfLives");
+        PlayerPrefs.SetString("pp_PlayerCurrentCoins", "6000");
+        Play("click StoreScript.HideStore", "click StoreScript.PlusTwoLife", "click StoreScript.PerformBuyOfLives");
+        Assert.Equal("1000", Show("StoreScript.PlayerCurrentCoins"));
+        Play("click StoreScript.HideStore", "click StoreScript.PlusTwoLife", "click StoreScript.PerformBuyOfLives");
+        Assert.StartsWith("Sayang Kulang ang coins mo", Show("StoreScript.MessageHolderText"));
         Assert.Equal("5", PlayerPrefs.GetString("pp_PlayerCurrentLife"));
         Assert.Equal("5", Show("LoadPrefabs.txtCurrentLife"));
-        Assert.Equal("7000", PlayerPrefs.GetString("pp_PlayerCurrentCoins"));
+        Assert.Equal("1000", PlayerPrefs.GetString("pp_PlayerCurrentCoins"));
         Play("click StoreScript.HideStore");
         Assert.StartsWith("inactive", Show("StoreScript.storePanel"));
     }
@@ -258,5 +261,12 @@ public class HomeTests : GameTest
         Assert.StartsWith("active", Show("DragGameObject.group2"));
         Assert.StartsWith("inactive", Show("DragGameObject.btn1"));
         Assert.Equal(4f, Script<DragGameObject>().outerDown);
+
+        // A first launch on a 3:5 screen after a 9:16 one takes the 3:5 limits.
+        System.Environment.SetEnvironmentVariable("GAME_SCREEN", "720x1200");
+        try { GoHome(); }
+        finally { System.Environment.SetEnvironmentVariable("GAME_SCREEN", null); }
+        Assert.Equal(1, PlayerPrefs.GetInt("AspectCounter"));
+        Assert.Equal(-0.5f, Scenes.Field(typeof(DragGameObject), "outerUp").GetValue(Script<DragGameObject>()));
     }
 }

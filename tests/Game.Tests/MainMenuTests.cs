@@ -66,13 +66,17 @@ public class MainMenuTests : GameTest
     {
         Assert.StartsWith("active", Show("TutorialManager.btnLogIn"));
         Assert.StartsWith("inactive", Show("TutorialManager.btnLogOUt"));
-        Play("click TutorialManager.Next");
+        Play("click TutorialManager.Next", "click TutorialManager.Next", "click TutorialManager.Back");
         Assert.StartsWith("active", Show("TutorialManager.CategoryTuts"));
+        Assert.StartsWith("inactive", Show("TutorialManager.GameplayImage"));
         for (int i = 0; i < 12; i++)
             Play("click TutorialManager.Next");
         Assert.StartsWith("active", Show("TutorialManager.RegisterStep4BackGround"));
         Assert.Equal(12, (int)Scenes.Field(typeof(TutorialManager), "tutorialSequence").GetValue(Script<TutorialManager>()));
-        for (int i = 0; i < 13; i++)
+        Play("click TutorialManager.Back");
+        Assert.StartsWith("active", Show("TutorialManager.RegisterStep3BackGround"));
+        Assert.StartsWith("inactive", Show("TutorialManager.RegisterStep4BackGround"));
+        for (int i = 0; i < 12; i++)
             Play("click TutorialManager.Back");
         Assert.StartsWith("active", Show("TutorialManager.HomeScreenTuts"));
         Assert.StartsWith("inactive", Show("TutorialManager.RegisterStep4BackGround"));

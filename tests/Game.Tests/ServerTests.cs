@@ -108,10 +108,10 @@ public class ServerTests : GameTest
     public void LoggingInChecksTheInputSavesTokensAndMakesTheCloudProfile()
     {
         var msisdn = NewNumber();
-        Register(msisdn, "secret1");
+        Register(msisdn, "pa&ss#12");
         LogIn("0917", "abc", 0.2f);
         Assert.Equal("Invalid Mobile or Password", Show("Login.txtPromptValidate"));
-        Play("type Login.txtMobileNum 63" + msisdn.Substring(1), "type Login.txtPassword secret1", "click Login.SubmitBtn");
+        Play("type Login.txtMobileNum 63" + msisdn.Substring(1), "type Login.txtPassword pa&ss#12", "click Login.SubmitBtn");
         Assert.Equal("Mobile Number Format should be 09...", Show("Login.txtPromptValidate"));
 
         Play("type Login.txtMobileNum " + msisdn, "click Login.SubmitBtn");
@@ -218,9 +218,8 @@ public class ServerTests : GameTest
         Play("click EventLogging.SaveButtonEvents " + name);
         PlayerPrefs.SetString("pp_PlayerCurrentCoins", "4321");
         Engine.LoadScene("Home");
-        WaitFor(() => Server.Events.Any(e => e.Contains(name)));
+        WaitFor(() => Server.Events.Any(e => e.Contains(name)) && PlayerPrefs.GetString("pp_EventLogs") == "");
         Assert.Contains("\"Coins\":\"4321\"", Cloud());
-        Assert.Equal("", PlayerPrefs.GetString("pp_EventLogs"));
 
         PlayerPrefs.SetString("pp_AccessToken", "stale");
         Engine.LoadScene("Home");
@@ -236,8 +235,7 @@ public class ServerTests : GameTest
         var name = "PLAY_" + NewNumber();
         Play("click EventLogging.SaveButtonEvents " + name);
         Engine.LoadScene("Home");
-        WaitFor(() => Server.Events.Any(e => e.Contains(name) && e.Contains("TextManalo")));
-        Assert.Equal("", PlayerPrefs.GetString("pp_EventLogs"));
+        WaitFor(() => Server.Events.Any(e => e.Contains(name) && e.Contains("TextManalo")) && PlayerPrefs.GetString("pp_EventLogs") == "");
     }
 
     [Fact]
@@ -245,10 +243,11 @@ public class ServerTests : GameTest
     {
         var name = "TAP_" + NewNumber();
         Play("click EventLogging.SaveButtonEvents " + name, "click EventLogging.SaveNONButtonEvents " + name + " 2", "click EventLogging.LogPlayerEventsBatch");
-        WaitFor(() => Server.Events.Count(e => e.Contains(name)) == 2);
-        Assert.Equal("", PlayerPrefs.GetString("pp_EventLogs"));
+        WaitFor(() => Server.Events.Count(e => e.Contains(name)) == 2 && PlayerPrefs.GetString("pp_EventLogs") == "");
         Play("click EventLogging.LogPlayerEventsSingle " + name + "_ONE 5");
         WaitFor(() => Server.Events.Any(e => e.Contains(name + "_ONE")));
+        Play("click EventLogging.LogGameEvents now 170 " + name + "_GAME");
+        WaitFor(() => Server.Events.Any(e => e.Contains(name + "_GAME") && e.Contains("\"value\":170")));
     }
 
     [Fact]
