@@ -27,7 +27,7 @@ public static class Program
             if (lines.TryTake(out var line, TimeSpan.FromSeconds(Player.Step)))
             {
                 var result = player.Run(line);
-                if (result != "")
+                if (line.Trim() != "" && !line.Trim().StartsWith("#"))
                     Console.WriteLine("> " + line.Trim() + "\n" + result);
                 if (line.Trim() == "quit")
                     break;

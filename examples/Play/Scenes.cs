@@ -43,6 +43,8 @@ public static class Scenes
         new[] { "PanelScript.StorePanel", "StoreScript.storePanel", "boosters.StorePanel", "ValidateEvents.storePanel" },
         new[] { "PanelScript.bannerHide", "BannerAdLoad.bannerHolder", "DetectLifeCount.bannerHolder", "ValidateEvents.BannerHide", "LoadingScreen.BannerHide" },
         new[] { "PanelScript.settingsPanel", "DetectLifeCount.settingsBtn" },
+        new[] { "PanelScript.MessageHandler", "ValidateEvents.MessageHandlerPanel" },
+        new[] { "PanelScript.TotalExitButton", "ValidateEvents.TotalExitButton" },
         new[] { "LoadPrefabs.txtCurrentCoins", "StoreScript.PlayerCurrentCoinsAtHomeScene" },
         new[] { "LoadPrefabs.txtCurrentLife", "StoreScript.UpdateLifeCtr" },
         new[] { "ChangeScene.TutorialPanel", "TutorialManager.TutorialPanel" },

@@ -1,6 +1,7 @@
 // Working replacement of the App42 cloud storage SDK: named databases and collections of JSON
 // documents, kept in app42.json in the data folder. The callback runs before a call returns; a find or
-// update with no match reaches OnException with a "Not Found" text, bad JSON with an "Error" text.
+// update with no match reaches OnException with an App42NotFoundException whose message is the
+// service's JSON fault (httpErrorCode 404, message "Not Found"), bad JSON with an "Error" text.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,6 +21,11 @@ namespace com.shephertz.app42.paas.sdk.csharp
     public class App42Exception : Exception
     {
         public App42Exception(string message) : base(message) { }
+    }
+
+    public class App42NotFoundException : App42Exception
+    {
+        public App42NotFoundException(string message) : base(message) { }
     }
 
     public class ServiceAPI
@@ -129,7 +135,8 @@ namespace com.shephertz.app42.paas.sdk.csharp.storage
 
         static App42Exception NotFound(string dbName, string collectionName)
         {
-            return new App42Exception("Not Found: no document in " + dbName + "/" + collectionName + " matches");
+            return new App42NotFoundException("{\"app42Fault\":{\"httpErrorCode\":404,\"appErrorCode\":2601,\"message\":\"Not Found\",\"details\":\"No document in "
+                + dbName + "/" + collectionName + " matches\"}}");
         }
 
         public void InsertJSONDocument(string dbName, string collectionName, string json, App42CallBack callBack)

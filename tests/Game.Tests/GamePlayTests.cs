@@ -36,10 +36,13 @@ public class GamePlayTests : GameTest
         return questions.SelectSingleNode("QuestionList/Questions[@qid='" + qid + "']/CorrectAnswer").InnerText;
     }
 
-    [Fact]
-    public void ARoundShowsTenDistinctQuestionsOfItsRangeWithTheRightAnswerInARandomSlot()
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1)]
+    [InlineData(9)]
+    public void ARoundShowsTenDistinctQuestionsOfItsRangeWithTheRightAnswerInARandomSlot(int round)
     {
-        StartRound(1);
+        StartRound(round);
         Assert.Equal("Pinoy Ka Nga", Show("LoadQuestions.CategoryTitle"));
         Assert.Equal("BG_PinoyKaNga_sprites", Script<LoadQuestions>().bgGameplay.GetComponent<Image>().sprite.name);
         var seen = new List<int>();
@@ -47,22 +50,9 @@ public class GamePlayTests : GameTest
         {
             seen.Add(LoadQuestions.intQID);
             Assert.Equal(Correct(LoadQuestions.intQID), Show("LoadQuestions.Option" + LoadQuestions.strAnswer + "Txt"));
-            Answer(true);
-        }
-        Assert.Equal(Enumerable.Range(11, 10), seen.OrderBy(q => q));
-    }
-
-    [Fact]
-    public void RoundZeroDrawsQidsOneToTen()
-    {
-        StartRound(0);
-        var seen = new List<int>();
-        for (int i = 0; i < 10; i++)
-        {
-            seen.Add(LoadQuestions.intQID);
             Answer(i % 2 == 0);
         }
-        Assert.Equal(Enumerable.Range(1, 10), seen.OrderBy(q => q));
+        Assert.Equal(Enumerable.Range(10 * round + 1, 10), seen.OrderBy(q => q));
     }
 
     [Fact]

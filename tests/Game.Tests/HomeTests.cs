@@ -104,6 +104,8 @@ public class HomeTests : GameTest
 
         Play("click ValidateEvents.CheckRegisteredOrLogin");
         Assert.StartsWith("Sorry! Mag register", Show("ValidateEvents.MessageText"));
+        Play("click PanelScript.TotalExitButtonHide");
+        Assert.StartsWith("inactive", Show("ValidateEvents.MessageHandlerPanel"));
         Assert.Equal(0, LoadingScreen.ValidationProcess);
         Play("click ValidateEvents.ProcessButtonRequest");
         Assert.Equal("Connect", Show("scene"));

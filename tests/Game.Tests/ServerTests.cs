@@ -175,7 +175,7 @@ public class ServerTests : GameTest
     {
         LoggedInWithCloudProfile(NewNumber());
         PlayerPrefs.SetString("pp_PlayerCurrentCoins", "777");
-        File.WriteAllText(Path.Combine(dataDir, "app42.json"), "{ torn");
+        File.Delete(Path.Combine(dataDir, "app42.json"));
         Play("click TutorialManager.LogOut", "wait 0.5");
         Assert.StartsWith("Unable to connect to Game Server", Show("TutorialManager.LoadingMessage"));
         Play("click TutorialManager.HideDataUpload_Panel");
