@@ -219,6 +219,10 @@ using AssemblyCSharp;
                     Debug.Log("ACCESS TOKEN NOT FOUND..YOU WILL NOW BE LOGOUT");
              
                 }
+                else if(CallBackResult.Contains("Error")){
+                    // Unable to check the token: neither log out nor upload over the cloud data.
+                    ShowPullDataPanel.SetActive(false);
+                }
                 else{
                     ShowPullDataPanel.SetActive(false);
 
@@ -258,6 +262,7 @@ using AssemblyCSharp;
                     "\"Hayup\":\"" + HayupKaRnd + "\"," +
                     "\"HuU\":\"" + HUuRnd + "\"," +
                     "\"SalangPusa\":\"" + SalingPusaRnd + "\"," +
+                    "\"AngSweet\":\"" + AngSweetRnd + "\"," +
                     "\"UsoYan\":\"" + UsoYanRnd + "\"," +
                     "\"Fiesta\":\"" + PinoySlangRnd + "\"," +
                     "\"Matiks\":\"" + MatikRnd + "\"," +
@@ -276,6 +281,7 @@ using AssemblyCSharp;
                     //#########################custom round play###############
                     "\"HuU_Enabled\":\"" + HUuRndEnabled + "\"," +
                     "\"SalangPusa_Enabled\":\"" + SalingPusaRndEnabled + "\"," +
+                    "\"AngSweet_Enabled\":\"" + AngSweetRndEnabled + "\"," +
                     "\"UsoYan_Enabled\":\"" + UsoYanRndEnabled + "\"," +
                     "\"Fiesta_Enabled\":\"" + PinoySlangRndEnabled + "\"," +
                     "\"Matiks_Enabled\":\"" + MatikRndEnabled + "\"," +

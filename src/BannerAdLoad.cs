@@ -23,7 +23,7 @@ public class BannerAdLoad : MonoBehaviour {
 
 		www = new WWW(bannerUrl);
 
-		while (true) {
+		while (!www.isDone) {
 			yield return www;
 			img = bannerHolder.GetComponent<RawImage> ();
 

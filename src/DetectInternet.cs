@@ -39,7 +39,7 @@ public class DetectInternet : MonoBehaviour {
 					using(System.IO.StreamReader reader = new System.IO.StreamReader(resp.GetResponseStream()))
 					{
 						char[] th = new char[80];
-						reader.Read(th, 0, th.Length);
+						System.Array.Resize(ref th, reader.Read(th, 0, th.Length));
 						foreach(char c in th)
 						{
 							html += c;

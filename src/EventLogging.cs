@@ -46,18 +46,20 @@ public class EventLogging : MonoBehaviour {
 		Dictionary<string, string> headers = new Dictionary<string, string> ();
 		headers.Add ("Content-Type", "application/json");
 		WWW www = new WWW (URL, encoding.GetBytes (postData), headers);
-		StartCoroutine (WaitForLogPlayerEvent (www));
+		StartCoroutine (WaitForLogPlayerEvent (www, false));
 
 	}
 
 
-	IEnumerator WaitForLogPlayerEvent(WWW www)
+	// Only a batch sends the queued events, so only a batch clears the queue when it is sent.
+	IEnumerator WaitForLogPlayerEvent(WWW www, bool sentQueue = true)
 	{
 		yield return www;
 
 		if (string.IsNullOrEmpty (www.error)) {
 			Debug.Log("No Error: "+www.text);
-			PlayerPrefs.SetString ("pp_EventLogs", string.Empty);
+			if (sentQueue)
+				PlayerPrefs.SetString ("pp_EventLogs", string.Empty);
 		}
 		else {
 			Debug.Log ("May Error: " + www.text);
@@ -70,8 +72,6 @@ public class EventLogging : MonoBehaviour {
 	{
 		var encoding = new UTF8Encoding();
 		string URL = "http://brironex.example/api/event/game/log/";		//logger
-
-		TimeStampNow = System.DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz");
 
 		#region JSONFORMAT
 		string postData = "{\"eventName\":\"" + eventType + "\",\"eventTimestamp\":\"" + TimeStampNow + "\",\"details\":{\"value\":" + logdetails + "}}";

@@ -285,8 +285,7 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 
 			break;
 
-		// In this case only round set 1 is locked and turned gold; sets 2 and 3 keep the state
-		// they had from the silver pass or from the scene.
+		// In this case all three round sets are locked and turned gold, as at 9.
 		case 10:
 			//BACKGROUND IMAGES CORRECT ANSWERS PER ROUND DONE
 
@@ -306,6 +305,12 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			MadeInDaStatus.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
 
 			madeInIcon.GetComponent<Button>().interactable = false;
+			madeInBtn3.GetComponent<Button>().interactable = false;
+			MadeInDaStatus3.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
+			madeInIcon3.GetComponent<Button>().interactable = false;
+			madeInBtn2.GetComponent<Button>().interactable = false;
+			MadeInDaStatus2.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
+			madeInIcon2.GetComponent<Button>().interactable = false;
 			break;
 
 		// A value of 0, which GetInt returns when the key was never saved, and any value above 10
@@ -568,8 +573,8 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 
 			break;
 
-		// As in the other category, a count of 10 shows every marker but locks and golds only
-		// round set 1. Sets 2 and 3 are left as the silver pass or the scene set them.
+		// As in the other category, a count of 10 shows every marker and locks and golds all
+		// three round sets.
 		case 10:
 			//BACKGROUND IMAGES CORRECT ANSWERS PER ROUND DONE
 			DeNumeroCorrect1.SetActive (true);
@@ -588,6 +593,12 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			DenumeroStatus.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
 
 			denumberIcon.GetComponent<Button>().interactable = false;
+			denumberBtn3.GetComponent<Button>().interactable = false;
+			DenumeroStatus3.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
+			denumberIcon3.GetComponent<Button>().interactable = false;
+			denumberBtn2.GetComponent<Button>().interactable = false;
+			DenumeroStatus2.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
+			denumberIcon2.GetComponent<Button>().interactable = false;
 			break;
 
 		// An unknown count changes nothing here, but the silver pass above has already run for

@@ -211,11 +211,16 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			BerdeCorrect8.SetActive(true);
 			BerdeCorrect9.SetActive(true);
 			BerdeCorrect10.SetActive(true);
-			// Round 10 re-applies gold and the lock to tier 1 only. Tiers 2 and 3 keep the state
-			// left by earlier code in the same session.
+			// Round 10 applies gold and the lock to all three tiers, as from round 9 on.
 			BerdeBtn.GetComponent<Button>().interactable = false;
 			BerdeStatus.gameObject.GetComponent<Image>().sprite = Resources.Load <Sprite>("Sprites/trophyGold_sprites");
 			BerdeIcon.GetComponent<Button>().interactable = false;
+			BerdeBtn3.GetComponent<Button>().interactable = false;
+			BerdeStatus3.gameObject.GetComponent<Image>().sprite = Resources.Load <Sprite>("Sprites/trophyGold_sprites");
+			BerdeIcon3.GetComponent<Button>().interactable = false;
+			BerdeBtn2.GetComponent<Button>().interactable = false;
+			BerdeStatus2.gameObject.GetComponent<Image>().sprite = Resources.Load <Sprite>("Sprites/trophyGold_sprites");
+			BerdeIcon2.GetComponent<Button>().interactable = false;
 		break;
 		}		
 	}

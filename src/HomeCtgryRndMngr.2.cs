@@ -304,8 +304,8 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			PinoyKaNgaIcon1.GetComponent<Button>().interactable = false;
 			break;
 
-		// Case 10 sets all ten ticks but only assigns the first round's trophy and lock. The
-		// second and third round objects keep the state set earlier in this call or elsewhere.
+		// Case 10 sets all ten ticks and, as case 9 does, makes all three trophies gold and locks
+		// all three rounds.
 		case 10:
 			PnoyKaNgaCorrect1.SetActive (true); 
 			PnoyKaNgaCorrect2.SetActive (true); 
@@ -320,6 +320,12 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			TrophyPinoyKaNga.gameObject.GetComponent <Image> ().sprite = Resources.Load <Sprite>("Sprites/trophyGold_sprites");
 			PinoyKaNgaButton.GetComponent<Button>().interactable = false;
 			PinoyKaNgaIcon.GetComponent<Button>().interactable = false;
+			TrophyPinoyKaNga3.gameObject.GetComponent <Image> ().sprite = Resources.Load <Sprite>("Sprites/trophyGold_sprites");
+			PinoyKaNgaButton2.GetComponent<Button>().interactable = false;
+			PinoyKaNgaIcon2.GetComponent<Button>().interactable = false;
+			TrophyPinoyKaNga2.gameObject.GetComponent <Image> ().sprite = Resources.Load <Sprite>("Sprites/trophyGold_sprites");
+			PinoyKaNgaButton1.GetComponent<Button>().interactable = false;
+			PinoyKaNgaIcon1.GetComponent<Button>().interactable = false;
 
 			break;
 

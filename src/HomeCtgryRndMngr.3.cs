@@ -174,15 +174,14 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
                 TrophyChibugan.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
                 ChibuganTimeButton.GetComponent<Button>().interactable = false;
                 ChibuganTimeIcon.GetComponent<Button>().interactable = false;
-                // Only round 9 turns the third trophy gold and disables its button and icon,
+                // From round 9 on, the third trophy is gold and its button and icon are disabled,
                 // together with the first two.
                 TrophyChibugan3.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
                 ChibuganTimeButton3.GetComponent<Button>().interactable = false;
                 ChibuganTimeIcon3.GetComponent<Button>().interactable = false;
             break;
             case 10:
-                // This case only sets the markers. Trophies and buttons keep their prior sprites
-                // and interactable state.
+                // All ten markers show, and all three levels are gold and locked as in round 9.
                 ChibuganCorrect1.SetActive(true);
                 ChibuganCorrect2.SetActive(true);
                 ChibuganCorrect3.SetActive(true);
@@ -193,6 +192,15 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
                 ChibuganCorrect8.SetActive(true);
                 ChibuganCorrect9.SetActive(true);
                 ChibuganCorrect10.SetActive(true);
+                TrophyChibugan2.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
+                ChibuganTimeButton2.GetComponent<Button>().interactable = false;
+                ChibuganTimeIcon2.GetComponent<Button>().interactable = false;
+                TrophyChibugan.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
+                ChibuganTimeButton.GetComponent<Button>().interactable = false;
+                ChibuganTimeIcon.GetComponent<Button>().interactable = false;
+                TrophyChibugan3.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
+                ChibuganTimeButton3.GetComponent<Button>().interactable = false;
+                ChibuganTimeIcon3.GetComponent<Button>().interactable = false;
             break;
         }
     }
@@ -386,8 +394,8 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
                 
             break;
             case 10:
-                // As in the Chibugan mode, round 10 only shows all ten markers and leaves unlock
-                // icons and buttons untouched.
+                // As in the Chibugan mode, round 10 shows all ten markers and locks every level
+                // gold.
                 HayupKaCorrect1.SetActive(true);
                 HayupKaCorrect2.SetActive(true);
                 HayupKaCorrect3.SetActive(true);
@@ -398,6 +406,15 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
                 HayupKaCorrect8.SetActive(true);
                 HayupKaCorrect9.SetActive(true);
                 HayupKaCorrect10.SetActive(true);
+                UnlockHayupKa3.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
+                HayupKaButton3.GetComponent<Button>().interactable = false;
+                HayupKaIcon3.GetComponent<Button>().interactable = false;
+                UnlockHayupKa2.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
+                HayupKaButton2.GetComponent<Button>().interactable = false;
+                HayupKaIcon2.GetComponent<Button>().interactable = false;
+                UnlockHayupKa.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites");
+                HayupKaButton.GetComponent<Button>().interactable = false;
+                HayupKaIcon.GetComponent<Button>().interactable = false;
             break;
         }
     }

@@ -272,6 +272,15 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			
 			MatiksCorrect9.SetActive(true);
 			MatiksCorrect10.SetActive(true);
+			MathematicsStatus3.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites") as Sprite ;
+			MatimatiksButton3.GetComponent<Button>().interactable = false;
+			MatimatiksIcon3.GetComponent<Button>().interactable = false;	
+			MathematicsStatus2.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites") as Sprite ;
+			MatimatiksButton2.GetComponent<Button>().interactable = false;
+			MatimatiksIcon2.GetComponent<Button>().interactable = false;	
+			MathematicsStatus.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites") as Sprite ;
+			MatimatiksButton.GetComponent<Button>().interactable = false;
+			MatimatiksIcon.GetComponent<Button>().interactable = false;
 			
 			break;
 		// A count of 0 (also what GetInt returns when the key was never saved), a negative count
@@ -571,6 +580,15 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			HuUCorrect8.SetActive(true);
 			HuUCorrect9.SetActive(true);
 			HuUCorrect10.SetActive(true);
+			HUUButton3.GetComponent<Button>().interactable = false;
+			huUStatus3.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites") as Sprite ;
+			HUUIcon3.GetComponent<Button>().interactable = false;
+			HUUButton2.GetComponent<Button>().interactable = false;
+			huUStatus2.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites") as Sprite ;
+			HUUIcon2.GetComponent<Button>().interactable = false;
+			HUUButton.GetComponent<Button>().interactable = false;
+			huUStatus.gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/trophyGold_sprites") as Sprite ;
+			HUUIcon.GetComponent<Button>().interactable = false;
 			
 			break;
 			

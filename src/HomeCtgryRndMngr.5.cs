@@ -227,8 +227,8 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			SalingPusaIcon.GetComponent<Button> ().interactable = false;
 			break;
 		case 10:
-			// At round 10 only the check marks change. Buttons, icons and trophies are left as the
-			// earlier steps and the scene set them.
+			// At round 10 all check marks show, and all three stages are gold and locked as at
+			// round 9.
 			SalingPusaCorrect1.SetActive (true);
 			SalingPusaCorrect2.SetActive (true);
 			SalingPusaCorrect3.SetActive (true);
@@ -239,6 +239,15 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			SalingPusaCorrect8.SetActive (true);
 			SalingPusaCorrect9.SetActive (true);
 			SalingPusaCorrect10.SetActive (true);
+			SalingPusaButton3.GetComponent<Button> ().interactable = false;
+			salingPusaStatus3.gameObject.GetComponent <Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+			SalingPusaIcon3.GetComponent<Button> ().interactable = false;
+			SalingPusaButton2.GetComponent<Button> ().interactable = false;
+			salingPusaStatus2.gameObject.GetComponent <Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+			SalingPusaIcon2.GetComponent<Button> ().interactable = false;
+			SalingPusaButton.GetComponent<Button> ().interactable = false;
+			salingPusaStatus.gameObject.GetComponent <Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+			SalingPusaIcon.GetComponent<Button> ().interactable = false;
 			break;
 
 
@@ -447,8 +456,7 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			AngSweetIcon.GetComponent<Button> ().interactable = false;
 			break;
 		case 10:
-			// Round 10 only turns on all check marks and leaves stage buttons and trophies as they
-			// were.
+			// Round 10 turns on all check marks and, as round 9, locks every stage gold.
 			AngSweetCorrect1.SetActive (true);
 			AngSweetCorrect2.SetActive (true);
 			AngSweetCorrect3.SetActive (true);
@@ -459,6 +467,15 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			AngSweetCorrect8.SetActive (true);
 			AngSweetCorrect9.SetActive (true);
 			AngSweetCorrect10.SetActive (true);
+			AngSweetButton3.GetComponent<Button> ().interactable = false;
+			AngSweetStatus3.gameObject.GetComponent <Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+			AngSweetIcon3.GetComponent<Button> ().interactable = false;
+			AngSweetButton2.GetComponent<Button> ().interactable = false;
+			AngSweetStatus2.gameObject.GetComponent <Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+			AngSweetIcon2.GetComponent<Button> ().interactable = false;
+			AngSweetButton.GetComponent<Button> ().interactable = false;
+			AngSweetStatus.gameObject.GetComponent <Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+			AngSweetIcon.GetComponent<Button> ().interactable = false;
 			break;
 
 

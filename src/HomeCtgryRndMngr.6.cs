@@ -225,8 +225,7 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 				
 				break;
 			
-			// At 10, all ten marks are shown. This case sets no trophy or button, so those keep
-			// the state from the silver checks above or from an earlier call.
+			// At 10, all ten marks are shown, and all three stages are gold and locked as at 9.
 			case 10:
 				UsoYanCorrect1.SetActive (true);
 				UsoYanCorrect2.SetActive (true);
@@ -238,6 +237,15 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 				UsoYanCorrect8.SetActive (true);
 				UsoYanCorrect9.SetActive (true);
 				UsoYanCorrect10.SetActive (true);
+				UsoYanButton3.GetComponent<Button> ().interactable = false;
+				UsoYanStatus3.gameObject.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+				UsoYanIcon3.GetComponent<Button> ().interactable = false;
+				UsoYanButton2.GetComponent<Button> ().interactable = false;
+				UsoYanStatus2.gameObject.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+				UsoYanIcon2.GetComponent<Button> ().interactable = false;
+				UsoYanButton.GetComponent<Button> ().interactable = false;
+				UsoYanStatus.gameObject.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+				UsoYanIcon.GetComponent<Button> ().interactable = false;
 				
 				break;
 
@@ -455,8 +463,7 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			
 			break;
 		
-		// At 10, all marks are shown, and only stage 1 is set gold and locked again. Stages 2 and
-		// 3 keep whatever state they already had.
+		// At 10, all marks are shown, and all three stages are set gold and locked as at 9.
 		case 10:
 			FiestaCorrect1.SetActive (true);
 			FiestaCorrect2.SetActive (true);
@@ -472,6 +479,12 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
 			PinoySlangStatus.gameObject.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
 			PnoySlangButton.GetComponent<Button> ().interactable = false;
 			PnoySlangIcon.GetComponent<Button> ().interactable = false;
+			PinoySlangStatus3.gameObject.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+			PnoySlangButton3.GetComponent<Button> ().interactable = false;
+			PnoySlangIcon3.GetComponent<Button> ().interactable = false;
+			PinoySlangStatus2.gameObject.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+			PnoySlangButton2.GetComponent<Button> ().interactable = false;
+			PnoySlangIcon2.GetComponent<Button> ().interactable = false;
 			
 			break;
 

@@ -267,6 +267,12 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
             //set interactables
             PnoyFolkLoreBtn.GetComponent<Button> ().interactable = false;
             PnoyFolkLoreIcon.GetComponent<Button> ().interactable = false;
+            pinoyFolkloreStatus3.gameObject.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+            PnoyFolkLoreBtn3.GetComponent<Button> ().interactable = false;
+            PnoyFolkLoreIcon3.GetComponent<Button> ().interactable = false;
+            pinoyFolkloreStatus2.gameObject.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+            PnoyFolkLoreBtn2.GetComponent<Button> ().interactable = false;
+            PnoyFolkLoreIcon2.GetComponent<Button> ().interactable = false;
             break;
         // A count outside 1 to 10 leaves the markers, trophies and buttons as they already are.
         default:
@@ -507,8 +513,8 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
             PaskoNaIcon.GetComponent<Button> ().interactable = false;
             break;
         case 10:
-            // As in the folklore method, a count of 10 lights every marker but touches only the
-            // round 1 trophy and buttons.
+            // As in the folklore method, a count of 10 lights every marker and locks all three
+            // rounds gold.
             PaskoNaCorrect1.SetActive (true);
             PaskoNaCorrect2.SetActive (true);
             PaskoNaCorrect3.SetActive (true);
@@ -526,6 +532,12 @@ public partial class HomeCtgryRndMngr : MonoBehaviour {
             //set interactables
             PaskoNaButton.GetComponent<Button> ().interactable = false;
             PaskoNaIcon.GetComponent<Button> ().interactable = false;
+            paskoNaStatus3.gameObject.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+            PaskoNaButton3.GetComponent<Button> ().interactable = false;
+            PaskoNaIcon3.GetComponent<Button> ().interactable = false;
+            paskoNaStatus2.gameObject.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Sprites/trophyGold_sprites");
+            PaskoNaButton2.GetComponent<Button> ().interactable = false;
+            PaskoNaIcon2.GetComponent<Button> ().interactable = false;
             break;
         // Nothing is reset here, so a count outside 1 to 10 keeps whatever the scene or an earlier
         // call set.

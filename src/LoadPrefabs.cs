@@ -43,7 +43,7 @@ public class LoadPrefabs : MonoBehaviour {
 	public void RefreshCoinsCount() {
 		
 		txtCurrentCoins.text = (PlayerPrefs.GetString("pp_PlayerCurrentCoins") );
-		txtCurrentLife.text = ( PlayerPrefs.GetString("pp_PlayerCurrentLife") );
+		txtCurrentLife.text = ( PlayerPrefs.GetString("pp_PlayerCurrentLife") == "-1" ? "0" : PlayerPrefs.GetString("pp_PlayerCurrentLife") );
 	}
 
 	/// <summary>

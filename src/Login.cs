@@ -84,7 +84,7 @@ public class Login : MonoBehaviour
         {
             string submitURL = "http://gw.textgateway.example/Login.php?" +
             "appCode=" + AppName +
-            "&msisdn=" + txtMobileNum.text +
+            "&msisdn=" + WWW.EscapeURL(txtMobileNum.text) +
             "&password=" + WWW.EscapeURL(txtPassword.text);
             btnNotYerRegistered.GetComponent<Button>().interactable = false;
 
@@ -251,7 +251,7 @@ public class Login : MonoBehaviour
                     PlayerPrefs.SetInt("pp_FromLogin", 1);
 
                 }
-                else
+                else if (!WebReply.ContainsKey("accessToken"))
                 {
                     txtPromptValidate.text = System.Convert.ToString(pair.Value);
                     PrompForValidation.SetActive(true);
@@ -421,7 +421,7 @@ public class Login : MonoBehaviour
                     using (System.IO.StreamReader reader = new System.IO.StreamReader(resp.GetResponseStream()))
                     {
                         char[] cs = new char[10];
-                        reader.Read(cs, 0, cs.Length);
+                        System.Array.Resize(ref cs, reader.Read(cs, 0, cs.Length));
                         foreach (char ch in cs)
                         {
                             html += ch;

@@ -151,6 +151,7 @@ public void TotalExitButtonHide()
 
 public void TotalExitButtonshow()
 		{
+		TotalExitButton.SetActive (true);
 		MessageHandler.SetActive (false);
 
 		}

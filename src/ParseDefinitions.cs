@@ -72,6 +72,7 @@ public static string MobileNumber;
 				var InsertPlayerPrefs = new ParseObject("PlayerPrefs");
 				//insert action "Details" parse class
 				InsertPlayerPrefs["PlayerMobile"] = PlayerPrefs.GetString("pp_PlayerMobile");
+				InsertPlayerPrefs["PlayerName"] = PlayerPrefs.GetString("pp_PlayerName");
 				InsertPlayerPrefs["PlayerCoins"] = PlayerPrefs.GetString("pp_PlayerCurrentCoins");
 				InsertPlayerPrefs["PlayerLife"] = PlayerPrefs.GetString("pp_PlayerCurrentLife");
 				InsertPlayerPrefs["Booster1Time"] = PlayerPrefs.GetString("pp_Boosters1Left");
@@ -289,10 +290,7 @@ private IEnumerator UpdateDataOnParse()
 				yield break;
 			}
 
-			var _PushUpdatedDetails = PlayerInfo.SaveAsync().ContinueWith(t => 
-				{
-				
-				});
+			var _PushUpdatedDetails = PlayerInfo.SaveAsync();
 
 
 			while(!_PushUpdatedDetails.IsCompleted)
@@ -340,12 +338,13 @@ private IEnumerator UpdateDataOnParse()
 					
 			yield return null;
 		}
-		if(_SearchMobile.IsFaulted || _SearchMobile.IsCanceled) // thus user not exist
+		if(_SearchMobile.IsFaulted && (_SearchMobile.Exception.GetBaseException() as ParseException)?.Code == ParseException.ErrorCode.ObjectNotFound) // thus user not exist
 		{
-Debug.Log("Encounterd error on your Internet Connection.");
 			Debug.Log ("USER NOT FOUND");
 			UserIsRegistered = "NO";
 			AddPlayerPrefs();
+		} else if(_SearchMobile.IsFaulted || _SearchMobile.IsCanceled) {
+Debug.Log("Encounterd error on your Internet Connection.");
 		} else {
 						//found User!
 			Debug.Log("FOUND USER");

@@ -25,6 +25,8 @@ public class SceneVolume : MonoBehaviour {
                 bgMusic.loop = true;
                 break;
             default:
+                // Other scenes get a source with no clip, so that Start and Update have one.
+                bgMusic = gameObject.AddComponent<AudioSource>();
                 break;
         }
         

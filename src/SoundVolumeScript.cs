@@ -14,10 +14,13 @@ public class SoundVolumeScript : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		musicSlider.value = PlayerPrefs.GetFloat("pp_musicVol");
-		// The nudge makes the slider differ from the value just set, e.g. 0.5 becomes 0.499.
+		// The nudge makes the slider differ from the value just set, e.g. 0.5 becomes 0.499, so
+		// that setting the saved value again reaches AdjustMusic and AdjustSFX.
 		musicSlider.value = musicSlider.value - 0.001f;
+		musicSlider.value = PlayerPrefs.GetFloat("pp_musicVol");
 		sfxSlider.value = PlayerPrefs.GetFloat("pp_sfxVol");
 		sfxSlider.value = sfxSlider.value - 0.001f;
+		sfxSlider.value = PlayerPrefs.GetFloat("pp_sfxVol");
 
 	}
 	

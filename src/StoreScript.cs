@@ -244,10 +244,12 @@ public class StoreScript : MonoBehaviour {
     }
 
     /// <summary>
-    /// Picks the 1-item pack for the current page. Unlike PlusFive and PlusSeven it does not
-    /// recolour btn1..btn3, and any SwipeCtr other than 1 to 4 falls to the lives price.
+    /// Picks the 1-item pack for the current page and whitens the 5- and 7-item buttons. Any
+    /// SwipeCtr other than 1 to 4 falls to the lives price.
     /// </summary>
     public void PlusTwo() {
+        btn2.gameObject.GetComponent<Image>().color = colorBtnWhite;
+        btn3.gameObject.GetComponent<Image>().color = colorBtnWhite;
         switch(SwipeCtr) {
             case 1: totalBoosterToBuy = 1; boosterAmount = time1; break;
             case 2: totalBoosterToBuy = 1; boosterAmount = remove1; break;
@@ -440,6 +442,7 @@ public class StoreScript : MonoBehaviour {
                         int Coinz5 = int.Parse(CurrentCoins) - boosterAmount;
                         PlayerPrefs.SetString("pp_PlayerCurrentCoins", Coinz5.ToString());
                         PlayerCurrentCoins.text = PlayerPrefs.GetString("pp_PlayerCurrentCoins");
+                        UpdateLifeCtr.text = PlayerPrefs.GetString("pp_PlayerCurrentLife");
                         StoreMessageHolder("SuccessLife");
                         CallOnEventLogging.SaveNONButtonEvents("BUY_LIFE", "1");
                         break;
@@ -600,7 +603,9 @@ public class StoreScript : MonoBehaviour {
     public void PerformBuyOfLives() {
         UpdateCurrentCoins();
         int PlayerCoins = int.Parse(PlayerCurrentCoins.text, System.Globalization.NumberStyles.Number);
-        if (PlayerCoins < LifeAmount) {
+        if (totalLifeToBuy == 0) {
+            StoreMessageHolder("NoOptions");
+        } else if (PlayerCoins < LifeAmount) {
             StoreMessageHolder("NoCoins");
         } else {
             int DaPlayerLife = int.Parse(PlayerPrefs.GetString("pp_PlayerCurrentLife"));

@@ -11,6 +11,7 @@ public class Timer : MonoBehaviour {
     public static int HoldTime;
     private bool TimeIsUP = true;
     private int randomTime;
+    private float cuedSecond = -1;
     public static int sleepTimeout;
 
     private AudioSource audio1;
@@ -35,6 +36,16 @@ public class Timer : MonoBehaviour {
         bgMusic.Play();
     }
 
+    // Starts a voice cue once for the second shown, so that it plays through.
+    private void PlayCue(AudioSource voice, string clip) {
+        if (cuedSecond == minutes * 60 + seconds) {
+            return;
+        }
+        cuedSecond = minutes * 60 + seconds;
+        voice.clip = Resources.Load<AudioClip>(clip);
+        voice.Play();
+    }
+
     public void StopMusic(){
 		bgMusic.Stop ();
 	}
@@ -49,35 +60,28 @@ public class Timer : MonoBehaviour {
             audio2.volume = PlayerPrefs.GetFloat("pp_sfxVol");
             bgMusic.volume = PlayerPrefs.GetFloat("pp_musicVol");
             // Cues match the value shown, one second after the boundary, so "seconds == 1" fires
-            // as the display reads X:01. Each cue stays true for a whole second, so the same clip
-            // is reassigned and restarted every frame of that second.
+            // as the display reads X:01. Each cue stays true for a whole second; PlayCue starts its
+            // clip only on the first of those frames.
             if (minutes == 4 && seconds == 1) {
-                audio2.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_4 Minutes Pa");        // Add sound
-                audio2.Play();
+                PlayCue(audio2, "Sounds/VO Time/Neneng_4 Minutes Pa");        // Add sound
             }
             else if (minutes == 3 && seconds == 1) {
-                audio1.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_3 Minutes Na Lang");        // Add sound
-                audio1.Play();
+                PlayCue(audio1, "Sounds/VO Time/Neneng_3 Minutes Na Lang");        // Add sound
             }
             else if (minutes == 2 && seconds == 1) {
-                audio2.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_Last 2 Minuto");        // Add sound
-                audio2.Play();
+                PlayCue(audio2, "Sounds/VO Time/Neneng_Last 2 Minuto");        // Add sound
             }
             else if (minutes == 1 && seconds == 1) {
-                audio1.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_1 Minute Na Lang");        // Add sound
-                audio1.Play();
+                PlayCue(audio1, "Sounds/VO Time/Neneng_1 Minute Na Lang");        // Add sound
             }
             else if (minutes == 0 && seconds == 31) {        // 30 Seconds left       
-                audio2.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_30 Seconds");        // Add sound
-                audio2.Play();
+                PlayCue(audio2, "Sounds/VO Time/Neneng_30 Seconds");        // Add sound
             }
             else if (minutes == 0 && seconds == 11) {      // 10 left
-                audio1.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_10");        // Add sound
-                audio1.Play();
+                PlayCue(audio1, "Sounds/VO Time/Neneng_10");        // Add sound
             }
             else if (minutes == 0 && seconds == 10) {
-                audio2.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_9");        // Add sound
-                audio2.Play();
+                PlayCue(audio2, "Sounds/VO Time/Neneng_9");        // Add sound
 
                 // Above 50 the hundredths sit in the first half of the second, so the text shows
                 // red then white each second, which makes it flash.
@@ -89,8 +93,7 @@ public class Timer : MonoBehaviour {
                 }
             }
             else if (minutes == 0 && seconds == 9) {
-                audio1.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_8");        // Add sound
-                audio1.Play();
+                PlayCue(audio1, "Sounds/VO Time/Neneng_8");        // Add sound
 
                 if (miliseconds > 50) {
                     TimerHolder.color = Color.red;
@@ -100,8 +103,7 @@ public class Timer : MonoBehaviour {
                 }
             }
             else if (minutes == 0 && seconds == 8) {
-                audio2.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_7");        // Add sound
-                audio2.Play();
+                PlayCue(audio2, "Sounds/VO Time/Neneng_7");        // Add sound
 
                 if (miliseconds > 50) {
                     TimerHolder.color = Color.red;
@@ -111,8 +113,7 @@ public class Timer : MonoBehaviour {
                 }
             }
             else if (minutes == 0 && seconds == 7) {
-                audio1.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_6");        // Add sound
-                audio1.Play();
+                PlayCue(audio1, "Sounds/VO Time/Neneng_6");        // Add sound
 
                 if (miliseconds > 50) {
                     TimerHolder.color = Color.red;
@@ -122,8 +123,7 @@ public class Timer : MonoBehaviour {
                 }
             }
             else if (minutes == 0 && seconds == 6) {
-                audio2.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_5");        // Add sound
-                audio2.Play();
+                PlayCue(audio2, "Sounds/VO Time/Neneng_5");        // Add sound
 
                 if (miliseconds > 50) {
                     TimerHolder.color = Color.red;
@@ -133,8 +133,7 @@ public class Timer : MonoBehaviour {
                 }
             }
             else if (minutes == 0 && seconds == 5) {
-                audio1.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_4");        // Add sound
-                audio1.Play();
+                PlayCue(audio1, "Sounds/VO Time/Neneng_4");        // Add sound
 
                 if (miliseconds > 50) {
                     TimerHolder.color = Color.red;
@@ -144,8 +143,7 @@ public class Timer : MonoBehaviour {
                 }
             }
             else if (minutes == 0 && seconds == 4) {
-                audio2.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_3");        // Add sound
-                audio2.Play();
+                PlayCue(audio2, "Sounds/VO Time/Neneng_3");        // Add sound
 
                 if (miliseconds > 50) {
                     TimerHolder.color = Color.red;
@@ -155,8 +153,7 @@ public class Timer : MonoBehaviour {
                 }
             }
             else if (minutes == 0 && seconds == 3) {
-                audio1.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_2");        // Add sound
-                audio1.Play();
+                PlayCue(audio1, "Sounds/VO Time/Neneng_2");        // Add sound
 
                 if (miliseconds > 50) {
                     TimerHolder.color = Color.red;
@@ -166,8 +163,7 @@ public class Timer : MonoBehaviour {
                 }
             }
             else if (minutes == 0 && seconds == 2) {
-                audio2.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_1");        // Add sound
-                audio2.Play();
+                PlayCue(audio2, "Sounds/VO Time/Neneng_1");        // Add sound
 
                 if (miliseconds > 50) {
                     TimerHolder.color = Color.red;
@@ -189,12 +185,11 @@ public class Timer : MonoBehaviour {
                     // excluded, so it is only ever 1 or 2 and each time-up clip has an even
                     // chance.
                     if (randomTime == 1) {
-                        audio2.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_Time Out");        // Add sound
+                        PlayCue(audio2, "Sounds/VO Time/Neneng_Time Out");        // Add sound
                     }
                     else {
-                        audio2.clip = Resources.Load<AudioClip>("Sounds/VO Time/Neneng_Time's Up");        // Add sound
+                        PlayCue(audio2, "Sounds/VO Time/Neneng_Time's Up");        // Add sound
                     }
-                    audio2.Play();
                 }
             }
             else {

@@ -256,8 +256,7 @@ public class TutorialManager : MonoBehaviour
         // SetPreferences sets pp_PlayerMobile back to its default, replacing the "0" written
         // above.
         SetPreferences();
-        // ShowMenuButtons does not touch MenuLogOutBtn, so the logout menu button keeps its
-        // current state.
+        // ShowMenuButtons shows the logged-out set, with the logout menu button hidden.
         ShowMenuButtons();
     }
 
@@ -550,7 +549,8 @@ public class TutorialManager : MonoBehaviour
             // Top is switched off a few lines above and back on here. The final state for screen 5
             // is on.
             GamePlayHowtoUseBoostersTop.SetActive(true);
-            // The time booster image turns on here and remains on for every later screen.
+            // The time booster image turns on here and stays on for every later screen; Back to
+            // screen 4 turns it off.
             GamePlayTimeBoosterImage.SetActive(true);
             GamePlayTimeBoosterHand.SetActive(true);
             GamePlayTimeBoosterBelow.SetActive(true);
@@ -1045,6 +1045,7 @@ public class TutorialManager : MonoBehaviour
             GamePlayBelow.SetActive(true);
             GamePlayTop.SetActive(true);
 
+            GamePlayHowtoUseBoostersImage.SetActive(false);
             GamePlayHowtoUseBoostersSquare.SetActive(false);
             GamePlayHowtoUseBoostersHand.SetActive(false);
             GamePlayHowtoUseBoostersTop.SetActive(false);
@@ -1096,6 +1097,7 @@ public class TutorialManager : MonoBehaviour
             GamePlayTop.SetActive(false);
 
             // Draws screen 4, the general booster introduction, when stepping back from 5.
+            GamePlayTimeBoosterImage.SetActive(false);
             GamePlayHowtoUseBoostersImage.SetActive(true);
             GamePlayHowtoUseBoostersSquare.SetActive(true);
             GamePlayHowtoUseBoostersHand.SetActive(true);
@@ -1483,8 +1485,7 @@ public class TutorialManager : MonoBehaviour
     #endregion
     public void HideMenuButtons()
     {
-        // This is the only method that hides MenuHiScoreBtn and MenuLogOutBtn. ShowMenuButtons
-        // never turns them back on.
+        // ShowMenuButtons turns MenuHiScoreBtn back on and leaves MenuLogOutBtn hidden.
         MenuPlayBtn.SetActive(false);
         MenuHiScoreBtn.SetActive(false);
         MenuOptionsBtn.SetActive(false);
@@ -1503,9 +1504,11 @@ public class TutorialManager : MonoBehaviour
         // This is the logged-out set. Callers with a logged-in player must switch register and
         // login off afterwards, as HideTutorial does.
         MenuPlayBtn.SetActive(true);
+        MenuHiScoreBtn.SetActive(true);
         MenuOptionsBtn.SetActive(true);
         MenuRegisterBtn.SetActive(true);
         MenuLogInBtn.SetActive(true);
+        MenuLogOutBtn.SetActive(false);
         MenuHowToPlayBtn.SetActive(true);
     }
 

@@ -821,23 +821,23 @@ public class ValidateAnswer : MonoBehaviour {
 		{
 			CallOnEventLogging.SaveNONButtonEvents("PLAYSTAGE_1",flooredSceneTime.ToString() ); //This function will save session length in accordance with here in session
 		}
-		if(flooredSceneTime<120 && flooredSceneTime>60)
+		if(flooredSceneTime<120 && flooredSceneTime>=60)
 		{
 			CallOnEventLogging.SaveNONButtonEvents("PLAYSTAGE_2", flooredSceneTime.ToString()); //This function will save session length in accordance with here in session
 		}
-		if(flooredSceneTime<180 &&flooredSceneTime>120)
+		if(flooredSceneTime<180 &&flooredSceneTime>=120)
 		{
 			CallOnEventLogging.SaveNONButtonEvents("PLAYSTAGE_3", flooredSceneTime.ToString()); //This function will save session length in accordance with here in session
 
 		}
-		if(flooredSceneTime<240 &&flooredSceneTime>180)
+		if(flooredSceneTime<240 &&flooredSceneTime>=180)
 		{
 			CallOnEventLogging.SaveNONButtonEvents("PLAYSTAGE_4", flooredSceneTime.ToString()); //This function will save session length in accordance with here in session
 
 		}
-		if(flooredSceneTime<300 & flooredSceneTime>240)
+		if(flooredSceneTime<300 & flooredSceneTime>=240)
 		{
-			CallOnEventLogging.SaveNONButtonEvents("PLAYSTAGE_4", flooredSceneTime.ToString()); //This function will save session length in accordance with here in session
+			CallOnEventLogging.SaveNONButtonEvents("PLAYSTAGE_5", flooredSceneTime.ToString()); //This function will save session length in accordance with here in session
 
 		}
 	}

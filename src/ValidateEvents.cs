@@ -177,6 +177,8 @@ public class ValidateEvents : MonoBehaviour {
 	{
 	     string html = string.Empty;
 		 System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(resource);
+		 // The check runs on the main thread, so it gives up after five seconds, as the ping checks do.
+		 req.Timeout = 5000;
 	     try
 	     {
 			using (System.Net.HttpWebResponse resp = (System.Net.HttpWebResponse)req.GetResponse())
@@ -190,7 +192,7 @@ public class ValidateEvents : MonoBehaviour {
 	                //We will read data via the response stream
 	                char[] cs = new char[80];
 	           
-				    reader.Read(cs, 0, cs.Length);
+				    System.Array.Resize(ref cs, reader.Read(cs, 0, cs.Length));
 	                foreach(char ch in cs)
 	                {
 	                    html +=ch;
@@ -826,7 +828,7 @@ public class ValidateEvents : MonoBehaviour {
 		int _month = DateTime.Now.Month;
 		int _day = DateTime.Now.Day;
 		int _year = DateTime.Now.Year;
-		string _todayDataString = _month + "" + _day + "" + _year;
+		string _todayDataString = _month + "/" + _day + "/" + _year;
 		
 		Debug.Log (_todayDataString);
 		Debug.Log (_todayDataString);

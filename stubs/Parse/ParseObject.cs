@@ -1,5 +1,5 @@
 // Working replacement of the Parse SDK's objects and queries, kept in parse.json in the data folder.
-// SaveAsync inserts or updates; FirstAsync faults when nothing matches.
+// SaveAsync inserts or updates; FirstAsync faults with ParseException ObjectNotFound when nothing matches.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -70,7 +70,7 @@ namespace Parse
                         ? objects.FirstOrDefault(o => conditions.All(c => o.Value.TryGetValue(c.Key, out var v) && Equals(Convert.ToString(v), Convert.ToString(c.Value))))
                         : default(KeyValuePair<string, Dictionary<string, object>>);
                     if (match.Key == null)
-                        throw new InvalidOperationException("No results matched the query.");
+                        throw new ParseException(ParseException.ErrorCode.ObjectNotFound, "No results matched the query.");
                     return new ParseObject(className, match.Key, match.Value);
                 }
             });
@@ -100,6 +100,15 @@ namespace Parse
                 default: return null;
             }
         }
+    }
+
+    public class ParseException : Exception
+    {
+        public enum ErrorCode { ObjectNotFound = 101 }
+
+        public ParseException(ErrorCode code, string message) : base(message) { Code = code; }
+
+        public ErrorCode Code { get; }
     }
 
     public class ParseQuery<T> where T : ParseObject

@@ -62,6 +62,24 @@ public class HomeTests : GameTest
     }
 
     [Fact]
+    public void ACountOfTenLocksAndGoldsEveryRoundSetAsNineDoes()
+    {
+        string Sets(int rounds)
+        {
+            foreach (var key in RoundKeys)
+                PlayerPrefs.SetInt(key, rounds);
+            GoHome();
+            var map = Script<HomeCtgryRndMngr>();
+            return string.Join("\n", typeof(HomeCtgryRndMngr).GetFields().Where(f => !f.Name.Contains("Correct"))
+                .Select(f => f.GetValue(map) is Component c ? c.gameObject : f.GetValue(map) as GameObject).Where(g => g != null)
+                .Select(g => g.name + " " + g.GetComponent<Button>()?.interactable + " " + g.GetComponent<Image>()?.sprite?.name));
+        }
+        var nine = Sets(9);
+        Assert.Contains("trophyGold_sprites", nine);
+        Assert.Equal(nine, Sets(10));
+    }
+
+    [Fact]
     public void EachCategoryShowsOneMarkerPerSavedRound()
     {
         var markers = new[] { "PnoyKaNga", "Chibugan", "HayupKa", "HuU", "SalingPusa", "AngSweet", "UsoYan", "Fiesta", "Matiks", "PaskoNa", "PinoyFolklore",

@@ -24,18 +24,20 @@ public class MainMenuTests : GameTest
     public void SceneMusicLoopsAtTheSavedVolumeAndFollowsChanges()
     {
         Play("wait 0.1");
-        Assert.Equal("playing, volume 0.499, loop", Play("show SceneVolume.bgMusic"));
+        Assert.Equal("playing, volume 0.5, loop", Play("show SceneVolume.bgMusic"));
         Play("slide SoundVolumeScript.musicSlider 0.2", "wait 0.1");
         Assert.Equal("playing, volume 0.2, loop", Show("SceneVolume.bgMusic"));
         Play("click ChangeScene.ChangingScene Home", "wait 0.1");
-        Assert.Equal("playing, volume 0.199, loop", Show("SceneVolume.bgMusic"));
+        Assert.Equal("playing, volume 0.2, loop", Show("SceneVolume.bgMusic"));
+        Play("click ChangeScene.ChangingScene HiScore", "wait 0.1", "add SceneVolume", "wait 0.1");
+        Assert.Equal("playing, volume 0.2", Show("SceneVolume.bgMusic"));
     }
 
     [Fact]
-    public void SoundSlidersStartNudgedSaveWhenMovedAndTheClickPlaysAtTheEffectsVolume()
+    public void SoundSlidersStartAtTheSavedVolumeSaveWhenMovedAndTheClickPlaysAtTheEffectsVolume()
     {
         Play("wait 0.1");
-        Assert.Equal("0.499", Show("SoundVolumeScript.musicSlider"));
+        Assert.Equal("0.5", Show("SoundVolumeScript.musicSlider"));
         Play("slide SoundVolumeScript.sfxSlider 0.8", "click SoundVolumeScript.ButtonClick");
         Assert.Equal("0.8", Show("prefs pp_sfxVol"));
         Assert.Equal("playing, volume 0.8", Show("SoundVolumeScript.btnClick"));
@@ -80,11 +82,14 @@ public class MainMenuTests : GameTest
             Play("click TutorialManager.Back");
         Assert.StartsWith("active", Show("TutorialManager.HomeScreenTuts"));
         Assert.StartsWith("inactive", Show("TutorialManager.RegisterStep4BackGround"));
+        Assert.StartsWith("inactive", Show("TutorialManager.GamePlayTimeBoosterImage"));
+        Assert.StartsWith("inactive", Show("TutorialManager.GamePlayHowtoUseBoostersImage"));
 
         PlayerPrefs.SetInt("pp_CurrentlyLogin", 1);
-        Play("click TutorialManager.HideTutorial");
+        Play("click TutorialManager.HideMenuButtons", "click TutorialManager.HideTutorial");
         Assert.StartsWith("inactive", Show("TutorialManager.TutorialPanel"));
         Assert.StartsWith("active", Show("TutorialManager.MenuLogOutBtn"));
+        Assert.StartsWith("active", Show("TutorialManager.MenuHiScoreBtn"));
         Assert.StartsWith("inactive", Show("TutorialManager.MenuLogInBtn"));
     }
 

@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text.Json;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 /// <summary>The jobs that talk to the game's servers, played against the gateway stand-in.</summary>
@@ -114,11 +117,13 @@ public class ServerTests : GameTest
         Play("type Login.txtMobileNum 63" + msisdn.Substring(1), "type Login.txtPassword pa&ss#12", "click Login.SubmitBtn");
         Assert.Equal("Mobile Number Format should be 09...", Show("Login.txtPromptValidate"));
 
+        PlayerPrefs.SetInt("pp_AngSweetRnd", 2);
         Play("type Login.txtMobileNum " + msisdn, "click Login.SubmitBtn");
         WaitFor(() => Show("Login.LoginSuccessfulPanel").StartsWith("active"));
         Play("wait 6");
         Assert.Equal(32, PlayerPrefs.GetString("pp_AccessToken").Length);
         Assert.Contains("\"MobileNum\":\"" + msisdn + "\"", Cloud());
+        Assert.Contains("\"AngSweet\":\"2\"", Cloud());
         Play("click Login.SetLoginToTrue");
         Assert.Equal(1, PlayerPrefs.GetInt("pp_CurrentlyLogin"));
         Assert.Equal(0, PlayerPrefs.GetInt("pp_CurrentlySubscribe"));
@@ -131,6 +136,7 @@ public class ServerTests : GameTest
         var msisdn = NewNumber();
         Register(msisdn, "secret1");
         LogIn(msisdn, "secret1");
+        Assert.StartsWith("inactive", Show("Login.PrompForValidation"));
         PlayerPrefs.SetString("pp_PlayerCurrentCoins", "8888");
         Play("click App42_Storage.UpdateInfoOnCloud " + msisdn, "wait 0.2");
 
@@ -182,9 +188,10 @@ public class ServerTests : GameTest
         Assert.Equal("777", PlayerPrefs.GetString("pp_PlayerCurrentCoins"));
         Assert.Equal(1, PlayerPrefs.GetInt("pp_CurrentlyLogin"));
 
-        Play("click TutorialManager.LogOutViaError");
+        Play("click TutorialManager.HideTutorial", "click TutorialManager.LogOutViaError");
         Assert.Equal(0, PlayerPrefs.GetInt("pp_CurrentlyLogin"));
         Assert.StartsWith("active", Show("TutorialManager.btnLogIn"));
+        Assert.StartsWith("inactive", Show("TutorialManager.MenuLogOutBtn"));
     }
 
     [Fact]
@@ -244,9 +251,11 @@ public class ServerTests : GameTest
         var name = "TAP_" + NewNumber();
         Play("click EventLogging.SaveButtonEvents " + name, "click EventLogging.SaveNONButtonEvents " + name + " 2", "click EventLogging.LogPlayerEventsBatch");
         WaitFor(() => Server.Events.Count(e => e.Contains(name)) == 2 && PlayerPrefs.GetString("pp_EventLogs") == "");
-        Play("click EventLogging.LogPlayerEventsSingle " + name + "_ONE 5");
+        Play("click EventLogging.SaveButtonEvents " + name + "_QUEUED", "click EventLogging.LogPlayerEventsSingle " + name + "_ONE 5");
         WaitFor(() => Server.Events.Any(e => e.Contains(name + "_ONE")));
-        Play("click EventLogging.LogGameEvents now 170 " + name + "_GAME");
+        Play("wait 0.5");
+        Assert.Contains(name + "_QUEUED", PlayerPrefs.GetString("pp_EventLogs"));
+        Play("click EventLogging.LogGameEvents 2026-12-15T08:00:00+08:00 170 " + name + "_GAME");
         WaitFor(() => Server.Events.Any(e => e.Contains(name + "_GAME") && e.Contains("\"value\":170")));
     }
 
@@ -262,6 +271,9 @@ public class ServerTests : GameTest
         {
             Play("wait 5.5", "click BannerAdLoad.redirectPage");
             WaitFor(() => Show("BannerAdLoad.bannerHolder").EndsWith("image 320x50"));
+            var banner = Script<BannerAdLoad>().bannerHolder.GetComponent<RawImage>().texture;
+            Play("wait 0.2");
+            Assert.Same(banner, Script<BannerAdLoad>().bannerHolder.GetComponent<RawImage>().texture);
         }
         finally
         {
@@ -278,5 +290,23 @@ public class ServerTests : GameTest
         Engine.LoadScene("Home");
         Play("click ValidateEvents.CheckInternet");
         Assert.Equal(1, LoadingScreen.ValidationProcess);
+
+        var stalled = new TcpListener(IPAddress.Loopback, 0);
+        stalled.Start();
+        var proxy = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)stalled.LocalEndpoint).Port);
+        var started = DateTime.UtcNow;
+        try
+        {
+            Play("click ValidateEvents.CheckInternet");
+        }
+        finally
+        {
+            WebRequest.DefaultWebProxy = proxy;
+            stalled.Stop();
+        }
+        Assert.InRange((DateTime.UtcNow - started).TotalSeconds, 0, 15);
+        Assert.Equal(0, LoadingScreen.ValidationProcess);
+        Assert.StartsWith("active", Show("ValidateEvents.MessageHandlerPanel"));
     }
 }
