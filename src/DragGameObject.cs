@@ -70,7 +70,7 @@ public class DragGameObject : MonoBehaviour {
 
 	#region MonoBehaviour Aspect
 	private Vector2 GetAspectRatio(int x, int y){
-		float findx = (float)x / (float)y;
+		float findx = (float)x / y;
 		int n = 0;
 		while (true) {
 			n = n + 1;
@@ -78,7 +78,7 @@ public class DragGameObject : MonoBehaviour {
 				break;
 			}
 		}
-		return new Vector2 ((float)Math.Round (findx * n, 2), (float)n);
+		return new Vector2 ((float)Math.Round (findx * n, 2), n);
 	}
 	#endregion
 	

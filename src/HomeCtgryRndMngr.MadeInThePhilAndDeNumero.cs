@@ -9,26 +9,6 @@ using UnityEngine.UI;
 /// cover.
 /// </summary>
 public partial class HomeCtgryRndMngr : MonoBehaviour {
-	//BUTTONS
-
-	//MADE IN THE PHIL DISABLED BUTTONS
-
-
-	//DE NUMERO DISABLED BUTTONS
-
-
-	//TROPHY GOES TO
-
-	//MADE IN THE PHIL TROPHY
-
-
-	//DE NUMERO TROPHY
-
-	//MADE IN THE PHIL STATUS
-
-
-	//DE NUMERO STATUS
-
 
 	//MADE IN THE PHL
 	public void CheckFinishedRndMadeInThePhil()

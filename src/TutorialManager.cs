@@ -4,12 +4,9 @@ using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;
 
-#region AppContext
 /// <summary>
 /// This hold the tutorial manager.
 /// </summary>
-#endregion
-
 public class TutorialManager : MonoBehaviour
 {
 
@@ -141,11 +138,9 @@ public class TutorialManager : MonoBehaviour
     /// </summary>
     private  int tutorialSequence = 1;
 
-    #region AppContext
     /// <summary>
     /// Sets the login, logout and register buttons according to the login state and shows the tutorial navigation buttons.
     /// </summary>
-    #endregion
     void Start()
     {
         // GetInt returns 0 for a missing key, so a fresh install with no stored login is treated
@@ -179,11 +174,9 @@ public class TutorialManager : MonoBehaviour
 
     }
 
-    #region AppContext
     /// <summary>
     /// Trigger the data upload animation on data upload panel.
     /// </summary>
-    #endregion
     public void StartDownloadAnimation()
     {
         // This must be called once per frame, for example from a coroutine loop, because each call
@@ -206,11 +199,9 @@ public class TutorialManager : MonoBehaviour
 
     }
 
-    #region AppContext
     /// <summary>
     /// Check for Internet Connection
     /// </summary>
-    #endregion
     public void CheckForInternetConnectionStr()
     {
         // This call blocks the calling thread until the request finishes or fails. On the main
@@ -235,12 +226,10 @@ public class TutorialManager : MonoBehaviour
         }
     }
 
-    #region AppContext
     /// <summary>
     /// Logout via error in data upload.
     /// Do this when no internet or unable to upload the player preferences on cloud.
     /// </summary>
-    #endregion
     public void LogOutViaError()
     {
         // Clears only the session flags and the mobile number here. SetPreferences below then
@@ -260,11 +249,9 @@ public class TutorialManager : MonoBehaviour
         ShowMenuButtons();
     }
 
-    #region AppContext
     /// <summary>
     /// Logout properly and upload the data online.
     /// </summary>
-    #endregion
     public void LogOut()
     {
         // The event is logged before the upload starts. It is logged even if the upload that
@@ -277,12 +264,10 @@ public class TutorialManager : MonoBehaviour
     }
 
 
-    #region AppContext
     /// <summary>
     /// Hide data upload panel. If there was no cloud saving error, clear the preferences and log out.
     /// Then load the main menu.
     /// </summary>
-    #endregion
     public void HideDataUpload_Panel()
     {
         // The cloud-saving error flag is read here and cleared in both branches. An error leaves
@@ -323,11 +308,9 @@ public class TutorialManager : MonoBehaviour
         Application.LoadLevel("MainMenu");
     }
 
-    #region AppContext
     /// <summary>
     /// Uploads the player info on cloud, then waits two seconds.
     /// </summary>
-    #endregion
     IEnumerator RunLoadingAnimation()
     {
         // Uses the stored mobile number as the key for the cloud record, so it must run before any
@@ -337,11 +320,9 @@ public class TutorialManager : MonoBehaviour
         yield return new WaitForSeconds(2);
     }
 
-    #region AppContext
     /// <summary>
     /// Hide the tutorial panel and show menu buttons
     /// </summary>
-    #endregion
     public void HideTutorial()
     {
         // Hides only the overlay root. tutorialSequence is not reset, so reopening the panel shows
@@ -369,11 +350,9 @@ public class TutorialManager : MonoBehaviour
         }
     }
 
-    #region AppContext
     /// <summary>
     /// Shows the next tutorial screen
     /// </summary>
-    #endregion
     public void Next()
     {
         // Each branch sets the visibility of each UI group explicitly, so the screen shown follows
@@ -925,11 +904,9 @@ public class TutorialManager : MonoBehaviour
             tutorialSequence = 12;
         }
     }
-    #region AppContext
     /// <summary>
     /// Shows the previous tutorial screen.
     /// </summary>
-    #endregion
     public void Back()
     {
         // On the first two screens Back draws the home screen and leaves the value at 1, so it
@@ -1478,11 +1455,9 @@ public class TutorialManager : MonoBehaviour
             tutorialSequence--;
         }
     }
-    #region AppContext
     /// <summary>
     /// Hides all menu buttons
     /// </summary>
-    #endregion
     public void HideMenuButtons()
     {
         // ShowMenuButtons turns MenuHiScoreBtn back on and leaves MenuLogOutBtn hidden.
@@ -1494,11 +1469,9 @@ public class TutorialManager : MonoBehaviour
         MenuLogOutBtn.SetActive(false);
         MenuHowToPlayBtn.SetActive(false);
     }
-    #region AppContext
     /// <summary>
     /// Shows the menu buttons
     /// </summary>
-    #endregion
     public void ShowMenuButtons()
     {
         // This is the logged-out set. Callers with a logged-in player must switch register and
@@ -1512,11 +1485,9 @@ public class TutorialManager : MonoBehaviour
         MenuHowToPlayBtn.SetActive(true);
     }
 
-    #region AppContext
     /// <summary>
     /// Sets the player prefrences used by the app
     /// </summary>
-    #endregion
     public void SetPreferences()
     {
         // Writes the starting value for every player key. Keys not listed here are left untouched,
